@@ -1,0 +1,330 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Media;
+using ResourceDecryption;
+
+namespace ReminderBase
+{
+    public partial class FormReminderBase : Form
+    {
+        /// <summary>
+        /// When applyCheckBox is checked the related controls are locked and unchecked, and
+        /// checkTimer2 runs with the interval taken in seconds from amountUpDown.
+        /// </summary>
+        private void UpdateControlStates(object e, EventArgs m)
+        {
+            ThreadedSendCheck.Enabled = !applyCheckBox.Checked;
+            alertCheckBox.Enabled = !applyCheckBox.Checked;
+            if (applyCheckBox.Checked)
+            {
+                ThreadedSendCheck.Checked = false;
+                alertCheckBox.Checked = false;
+                refreshButton.Enabled = false;
+                okButton.Enabled = false;
+                playButton.Enabled = false;
+            }
+            else
+            {
+                ThreadedSendCheck.Checked = true;
+                alertCheckBox.Checked = true;
+                refreshButton.Enabled = true;
+                okButton.Enabled = true;
+                playButton.Enabled = true;
+            }
+            // The interval is in milliseconds; for example, 5 in amountUpDown gives 5000.
+            checkTimer2.Interval = (int)(amountUpDown.Value * 1000);
+            amountUpDown.Enabled = !applyCheckBox.Checked;
+            checkTimer2.Enabled = applyCheckBox.Checked;
+        }
+
+        private void PlayReminderSound(object e, EventArgs m)
+        {
+            try
+            {
+                SoundPlayer s = new SoundPlayer();
+                // Plays the file that BrowseSoundFile copies to the fixed path under the startup
+                // folder; any failure only shows a message.
+                s.SoundLocation = Path.Combine(Application.StartupPath, ResourceVault.ReadEncryptedString(9226));
+                s.LoadAsync();
+                s.Play();
+            }
+            catch
+            {
+                MessageBox.Show("无法播放设置的声音文件，请检查声音文件是否被其它程序打开或删除?");
+            }
+        }
+
+        private void BrowseSoundFile(object e, EventArgs m)
+        {
+            fileDialog.FileName = "";
+            fileDialog.Filter = ResourceVault.ReadEncryptedString(9274);
+            if (fileDialog.ShowDialog() != DialogResult.OK)
+                return;
+            string target = Path.Combine(Application.StartupPath, ResourceVault.ReadEncryptedString(9226));
+            // Copying a file onto itself is skipped; an existing target is overwritten.
+            if (fileDialog.FileName != target)
+            {
+                File.Copy(fileDialog.FileName, target, true);
+            }
+            MessageBox.Show(ResourceVault.ReadEncryptedString(9340));
+        }
+
+        private void OnLinkClicked(object e, LinkLabelLinkClickedEventArgs m)
+        {
+            Process.Start(tburl);
+        }
+
+        /// <summary>
+        /// Needs at least three rows; the first row cannot go up, and the last row, which is never
+        /// moved, also stays in place.
+        /// </summary>
+        private void MoveSelectedRowUp(object e, EventArgs m)
+        {
+            if (DataGrid.Rows.Count < 3)
+            {
+                return;
+            }
+            int rowindex = DataGrid.CurrentRow.Index;
+            if (rowindex == DataGrid.Rows.Count - 1)
+            {
+                return;
+            }
+            if (rowindex == 0)
+            {
+                return;
+            }
+            DataGridViewRow row = DataGrid.Rows[rowindex];
+            // The row is removed and reinserted one place higher, then selected and made current
+            // so the highlight follows it.
+            DataGrid.Rows.Remove(row);
+            DataGrid.Rows.Insert(rowindex - 1, row);
+            row.Selected = true;
+            DataGrid.CurrentCell = row.Cells[0];
+        }
+
+        /// <summary>
+        /// The last two rows are excluded, so a row never moves below or into the position of the
+        /// final row.
+        /// </summary>
+        private void MoveSelectedRowDown(object e, EventArgs m)
+        {
+            if (DataGrid.Rows.Count < 3)
+            {
+                return;
+            }
+            int rowindex = DataGrid.CurrentRow.Index;
+            if (rowindex == DataGrid.Rows.Count - 1)
+            {
+                return;
+            }
+            if (rowindex == DataGrid.Rows.Count - 2)
+            {
+                return;
+            }
+            DataGridViewRow row = DataGrid.Rows[rowindex];
+            DataGrid.Rows.Remove(row);
+            DataGrid.Rows.Insert(rowindex + 1, row);
+            row.Selected = true;
+            DataGrid.CurrentCell = row.Cells[0];
+        }
+
+        /// <summary>
+        /// Asks once how minimizing should behave; if minimizing only is chosen, the form stays in
+        /// the taskbar, otherwise it moves to the tray icon.
+        /// </summary>
+        private void OnResize(object e, EventArgs m)
+        {
+            if (WindowState != FormWindowState.Minimized)
+            {
+                return;
+            }
+            if (!hideToTray)
+            {
+                FormMinOption fm = new FormMinOption(isInitialized);
+                fm.ShowDialog();
+                hideToTray = fm.HideToTray;
+                isInitialized = fm.MinimizeOnly;
+            }
+            if (isInitialized)
+            {
+                return;
+            }
+            notifyIcon1.Icon = ico;
+            ShowInTaskbar = false;
+            notifyIcon1.Visible = true;
+        }
+
+        /// <summary>
+        /// Brings the form back from the tray and hides the icon again, reversing what OnResize
+        /// did.
+        /// </summary>
+        private void OnTrayIconDoubleClick(object e, EventArgs m)
+        {
+            if (WindowState == FormWindowState.Minimized)
+            {
+                WindowState = FormWindowState.Normal;
+                Activate();
+                ShowInTaskbar = true;
+                notifyIcon1.Visible = false;
+            }
+        }
+
+        protected virtual void CaseInit()
+        { }
+
+        /// <summary>
+        /// Fires the single clock reminder once per matching minute: panelClock.Tag serves as the
+        /// already-sent flag and is cleared once the minute no longer matches.
+        /// </summary>
+        private void OnCheckTimerTick(object e, EventArgs m)
+        {
+            // The blink timer is stopped during the check and restarted afterwards, so a tick
+            // cannot re-enter while SendReminder runs.
+            blinkTimer.Enabled = false;
+            int hour = (int)hourInput.Value;
+            int minute = (int)minuteInput.Value;
+            var t = DateTime.Now;
+            int h = t.Hour;
+            t = DateTime.Now;
+            int mi = t.Minute;
+            if (hour == h && minute == mi)
+            {
+                if (panelClock.Tag == null)
+                {
+                    panelClock.Tag = ResourceVault.ReadEncryptedString(9362);
+                    SendReminder(remarkBox.Text + " " + hourInput.Value + ":" + minuteInput.Value + ResourceVault.ReadEncryptedString(9380));
+                }
+            }
+            else
+            {
+                panelClock.Tag = null;
+            }
+            blinkTimer.Enabled = true;
+        }
+
+        /// <summary>
+        /// Clearing Tag on re-arm lets a changed hour or minute fire even inside the minute that
+        /// was already reported.
+        /// </summary>
+        private void UpdateClockPanel()
+        {
+            if (alarmCheckBox.Checked)
+            {
+                panelClock.Tag = null;
+                blinkTimer.Enabled = true;
+            }
+            else
+            {
+                blinkTimer.Enabled = false;
+            }
+        }
+
+        private void OnShowClockChanged(object e, EventArgs m)
+        {
+            UpdateClockPanel();
+        }
+
+        private void OnHourChanged(object e, EventArgs m)
+        {
+            UpdateClockPanel();
+        }
+
+        private void OnMinuteChanged(object e, EventArgs m)
+        {
+            UpdateClockPanel();
+        }
+
+        private void ShowMessageForm(object e, EventArgs m)
+        {
+            messageForm.Show();
+        }
+
+        private void OpenMoreReminders(object e, EventArgs m)
+        {
+            FormMoreTimerReminder f = new FormMoreTimerReminder(clocks);
+            f.ShowDialog();
+        }
+
+        /// <summary>
+        /// Polls every entry in clocks, each entry firing at most once per matching minute; done is
+        /// reset whenever an entry is disabled, off-day or outside its hour and minute, so it can
+        /// fire again next time.
+        /// </summary>
+        private void CheckReminders(object e, EventArgs m)
+        {
+            // The timer is stopped while the list is scanned, so a slow SendReminder cannot let
+            // ticks overlap, and restarted at the end.
+            checkTimer.Enabled = false;
+            foreach (var v in clocks)
+            {
+                if (!v.enabled)
+                {
+                    v.done = false;
+                    continue;
+                }
+                var d = v.freq;
+                DateTime dt;
+                if (v.perwhat != ResourceVault.ReadEncryptedString(7374))
+                {
+                    if (v.perwhat == "每周")
+                    {
+                        // The weekday is read from the second character of freq; modulo 7 maps a
+                        // value of 7 to 0, matching DayOfWeek.Sunday.
+                        int week = Convert.ToInt32(d.Substring(1, 1)) % 7;
+                        dt = DateTime.Today;
+                        if ((int)dt.DayOfWeek != week)
+                        {
+                            v.done = false;
+                            continue;
+                        }
+                    }
+                    else
+                    {
+                        // All but the last character of freq must parse as the day of month; a
+                        // non-numeric value makes Convert throw.
+                        int day = Convert.ToInt32(d.Substring(0, d.Length - 1));
+                        dt = DateTime.Today;
+                        if (dt.Day != day)
+                        {
+                            v.done = false;
+                            continue;
+                        }
+                    }
+                }
+                dt = DateTime.Now;
+                if (dt.Hour != v.hour)
+                {
+                    v.done = false;
+                    continue;
+                }
+                dt = DateTime.Now;
+                if (dt.Minute != v.minute)
+                {
+                    v.done = false;
+                    continue;
+                }
+                // Reached only inside the matching minute; the flag stops repeats on later ticks
+                // within that same minute.
+                if (v.done)
+                    continue;
+                v.done = true;
+
+                SendReminder(v.remark + " " + v.perwhat + v.freq + " " + v.hour + ":" + v.minute + ResourceVault.ReadEncryptedString(9380));
+            }
+            checkTimer.Enabled = true;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,106 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Threading;
+using System.Runtime.CompilerServices;
+
+namespace StockReminder
+{
+    public partial class HqInfo
+    {
+        public string ccode;
+        public string code;
+        public string cat;
+        public string mkt;
+        public bool stop;
+        public Thread t;
+        public bool tried;
+        public decimal freq;
+
+        public Dictionary<string, string> hq;
+
+        object hqLock;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public HqInfo(string ccode, string code, string cat, string mkt, decimal freq)
+        {
+            InvokeSharedAction();
+
+            // hq and hqLock are set before AttachInstance receives this, so Get never sees a null
+            // dictionary or lock.
+            hq = new Dictionary<string, string>();
+
+            hqLock = new object();
+
+            AttachInstance(this);
+
+            this.ccode = ccode;
+            this.code = code;
+            this.cat = cat;
+            this.mkt = mkt;
+            this.stop = false;
+            this.t = null;
+            this.tried = false;
+            this.freq = freq;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override bool Equals(object obj)
+        {
+            if (obj == null)
+            {
+                return false;
+            }
+
+            HqInfo e = obj as HqInfo;
+
+            if (e == null)
+            {
+                return false;
+            }
+
+            // Two entries are equal when their ccode matches, regardless of the other fields.
+            return ccode == e.ccode;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override int GetHashCode()
+        {
+            // Every instance hashes alike, which keeps hashing consistent with Equals comparing
+            // only ccode; hashed lookups then compare by ccode alone.
+            return 0;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Set(Dictionary<string, string> hq)
+        {
+            lock (hqLock)
+            {
+                this.hq = hq;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Dictionary<string, string> Get()
+        {
+            lock (hqLock)
+            {
+                Dictionary<string, string> hq_new = new Dictionary<string, string>();
+
+                // Copies under the lock so callers can enumerate the result while Set swaps in a
+                // new dictionary from another thread.
+                foreach (KeyValuePair<string, string> kvp in hq)
+                {
+                    hq_new.Add(kvp.Key, kvp.Value);
+                }
+
+                return hq_new;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void InvokeSharedAction()
+        {
+            App.Startup.StartupHook.WarmUp();
+        }
+    }
+}
