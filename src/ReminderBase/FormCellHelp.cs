@@ -40,6 +40,10 @@ namespace ReminderBase
             mainForm = mainf;
         }
 
+        // Nothing is prepared before the designer's controls, so this part has no body and its call
+        // compiles away.
+        static partial void InitializeBase(FormCellHelp form);
+
         /// <summary>
         /// Call before showing so Load can preselect this account.
         /// </summary>

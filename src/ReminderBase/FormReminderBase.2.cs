@@ -40,6 +40,14 @@ namespace ReminderBase
             }
         }
 
+        /// <summary>
+        /// Commits a cell that is still being edited, so the rows are read as the user typed them.
+        /// </summary>
+        private void HandledRows(DataGridViewRowCollection rows)
+        {
+            DataGrid.EndEdit();
+        }
+
         private void ApplyRowValues(DataGridViewRow e, Dictionary<string, string> dic)
         {
             foreach (KeyValuePair<string, string> kp in dic)
@@ -78,12 +86,12 @@ namespace ReminderBase
             {
                 amount = 0.0M;
             }
-            Market.UpdataPrice(amount);
+            Market.ThreadReadFromWeb(amount);
             // The first pass fills every row, hidden ones included. Reminders run only after all
             // values are in place.
             foreach (DataGridViewRow r in DataGrid.Rows)
             {
-                string where = (string)Market.GetMarketCode(r);
+                string where = Market.GetCombineCode(r);
                 Dictionary<string, string> dicResult = Market.GetResult(where);
                 if (dicResult != null && dicResult.Count != 0)
                 {
@@ -102,7 +110,7 @@ namespace ReminderBase
                 {
                     continue;
                 }
-                string where = (string)Market.GetMarketCode(r);
+                string where = Market.GetCombineCode(r);
                 Dictionary<string, string> dicResult = Market.GetResult(where);
                 if (dicResult != null && dicResult.Count != 0)
                 {

@@ -77,7 +77,7 @@ namespace ReminderBase
             }
             if (PopupCheck.Checked)
             {
-                messageForm.ShowInGroup(ResourceVault.ReadEncryptedString(7828), msg);
+                messageForm.AddMsg(ResourceVault.ReadEncryptedString(7828), msg);
                 messageForm.Show();
                 Application.DoEvents();
             }
@@ -95,8 +95,8 @@ namespace ReminderBase
             foreach (DataGridViewRow row in DataGrid.Rows)
             {
                 if (!CellHasValue(row.Cells[ResourceVault.ReadEncryptedString(338)])) continue;
-                Market.RefreshRow(row);
-                string code = Market.GetRowCode(row);
+                Market.ThreadReadFromWeb(row);
+                string code = Market.GetCombineCode(row);
                 var res = Market.GetResult(code);
                 if (res != null)
                 {

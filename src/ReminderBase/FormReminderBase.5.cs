@@ -37,7 +37,7 @@ namespace ReminderBase
             try
             {
                 string strLine = Convert.ToString(objReader.ReadLine());
-                while (strLine.IndexOf('#') == 0)
+                while (strLine.IndexOf('#') == 0 || strLine == ResourceVault.ReadEncryptedString(8972))
                     strLine = Convert.ToString(objReader.ReadLine());
                 String[] x = strLine.Split(',');
                 retryDelay = Convert.ToInt32(x[0]);
@@ -105,7 +105,7 @@ namespace ReminderBase
 
                 while ((strLine = objReader.ReadLine()) != null)
                 {
-                    x = strLine.Split(',');
+                    x = strLine.Split(new string[] { ResourceVault.ReadEncryptedString(592) }, StringSplitOptions.None);
                     DataGrid.Rows.Insert(DataGrid.Rows.Count - 1, 1);
                     ApplyRowValues(DataGrid.Rows[DataGrid.Rows.Count - 2], x);
                 }
@@ -192,7 +192,7 @@ namespace ReminderBase
                     ));
             }
             sw.WriteLine("#");
-            SaveMoreToFile(sw);
+            SaveMore2File(sw);
 
             for (int i = 0; i < CarrierChecks.Count; i++)
             {
@@ -210,7 +210,7 @@ namespace ReminderBase
 
             foreach (DataGridViewRow row in DataGrid.Rows)
             {
-                if (Convert.ToString(row.Cells[ResourceVault.ReadEncryptedString(0)].Value) == "")
+                if (Convert.ToString(row.Cells[ResourceVault.ReadEncryptedString(338)].Value) == "")
                 {
                     continue;
                 }
@@ -227,7 +227,7 @@ namespace ReminderBase
             formCellHelp.Activate();
         }
 
-        private void OnCheckTimerTick(object sender, EventArgs e)
+        private void OnCheckTimer2Tick(object sender, EventArgs e)
         {
             checkTimer2.Enabled = false;
             if (applyCheckBox.Checked)

@@ -60,13 +60,13 @@ namespace ReminderBase
         private NumericUpDown amountUpDown;
         private CheckBox applyCheckBox;
         private Button refreshButton;
-        private Label warningLabel;
+        private Label noticeLabel;
         private Label hintLabel;
         private Timer checkTimer2;
         private OpenFileDialog fileDialog;
         private Label titleLabel;
         private LinkLabel helpLink;
-        private GroupBox accountGroup;
+        private GroupBox gridGroup;
         private TableLayoutPanel layoutPanel;
         private Label priceLabel;
         private Label thresholdLabel;
@@ -76,11 +76,11 @@ namespace ReminderBase
         private TextBox cellTextBox;
         private Label captionLabel;
         private TextBox passwordBox;
-        private Label passwordLabel;
+        private Label headerLabel;
         private TextBox pathTextBox;
         private Label detailLabel;
         private Label cellLabel;
-        private Panel accountPanel;
+        private Panel optionsPanel;
         private CheckBox ThreadedSendCheck;
         private CheckBox secondCheckBox;
         private ComboBox defaultCarrierCombo;
@@ -153,8 +153,8 @@ namespace ReminderBase
         {
             // Only edits to the floor or ceiling columns are checked. Edits to any other column
             // leave the row untouched.
-            if (e.ColumnIndex != DataGrid.Columns["colHivalue"].Index
-                                   && e.ColumnIndex != DataGrid.Columns["colLovalue"].Index)
+            if (e.ColumnIndex != DataGrid.Columns[ResourceVault.ReadEncryptedString(3036)].Index
+                                   && e.ColumnIndex != DataGrid.Columns[ResourceVault.ReadEncryptedString(3062)].Index)
                 return;
 
             DataGridViewRow r = DataGrid.Rows[e.RowIndex];
@@ -162,8 +162,8 @@ namespace ReminderBase
             // filled row gives no warning. Equal floor and ceiling values are accepted.
             try
             {
-                decimal lo = decimal.Parse(r.Cells["colLovalue"].Value.ToString());
-                decimal hi = decimal.Parse(r.Cells["colHivalue"].Value.ToString());
+                decimal lo = decimal.Parse(r.Cells[ResourceVault.ReadEncryptedString(3062)].Value.ToString());
+                decimal hi = decimal.Parse(r.Cells[ResourceVault.ReadEncryptedString(3036)].Value.ToString());
                 if (lo > hi)
                 {
                     MessageBox.Show(ResourceVault.ReadEncryptedString(7956), ResourceVault.ReadEncryptedString(7990));
@@ -285,7 +285,7 @@ namespace ReminderBase
             }
 
             if (anyLabelEmpty())
-                warningLabel.Text = ResourceVault.ReadEncryptedString(8026);
+                noticeLabel.Text = ResourceVault.ReadEncryptedString(8026);
         }
         protected void dgv_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
@@ -300,12 +300,21 @@ namespace ReminderBase
 
             gdvInChecking = true;
             DataGridViewRow r = DataGrid.Rows[e.RowIndex];
-            if (e.ColumnIndex == DataGrid.Columns["colCode"].Index)
+            if (e.ColumnIndex == DataGrid.Columns[ResourceVault.ReadEncryptedString(338)].Index)
             {
-                r.Cells["colName"].Value = "";
+                r.Cells[ResourceVault.ReadEncryptedString(38)].Value = "";
             }
             CheckPriceHighLowThrehold(e);
             gdvInChecking = false;
+        }
+
+        private void OnFormLoad(object sender, EventArgs e)
+        {
+            // The window's own columns and settings file must be set before the settings are read.
+            CaseInit();
+            LoadSettings();
+            RefreshFields(null, null);
+            UpdateClockPanel();
         }
 
         private void HideForm(object sender, EventArgs e)

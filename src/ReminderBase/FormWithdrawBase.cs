@@ -9,6 +9,11 @@ namespace ReminderBase
 {
     public partial class FormWithdrawBase : FormReminderBase
     {
+        public FormWithdrawBase()
+        {
+            InitializeComponent();
+        }
+
         private static string ColumnNewPrice
         {
             get { return ResourceVault.ReadEncryptedString(350); }

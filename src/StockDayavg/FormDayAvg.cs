@@ -37,10 +37,15 @@ namespace StockDayavg
         private System.Windows.Forms.DataGridViewTextBoxColumn columnHidden2;
         private System.Windows.Forms.DataGridViewTextBoxColumn columnSetting2;
 
+        public FormDayAvg()
+        {
+            InitializeComponent();
+        }
+
         protected override void CaseInit()
         {
             string[] gdvloadorsaveIndexs = new string[] {
-                ResourceVault.ReadEncryptedString(0), ResourceVault.ReadEncryptedString(12),
+                ResourceVault.ReadEncryptedString(338), ResourceVault.ReadEncryptedString(12),
                 ResourceVault.ReadEncryptedString(22), ResourceVault.ReadEncryptedString(38),
                 ResourceVault.ReadEncryptedString(60), ResourceVault.ReadEncryptedString(90),
                 ResourceVault.ReadEncryptedString(118), ResourceVault.ReadEncryptedString(150)};
@@ -65,7 +70,7 @@ namespace StockDayavg
         {
             if (ShowAgreement)
             {
-                FormAgreementReminder fm = new FormAgreementReminder();
+                FormAgreementWithdraw fm = new FormAgreementWithdraw();
                 fm.SetSrc(ResourceVault.ReadEncryptedString(310));
                 fm.ShowDialog();
 

@@ -14,6 +14,11 @@ namespace StockPriceImport
     {
         private Dictionary<string, List<PricePoint>> priceCache;
 
+        public MarketDataFetcher(DataGridView gdv) : base(gdv)
+        {
+            priceCache = new Dictionary<string, List<PricePoint>>();
+        }
+
         public override void ReadFromWeb(object e)
         {
             base.ReadFromWeb(e);

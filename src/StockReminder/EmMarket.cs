@@ -15,6 +15,10 @@ namespace StockReminder
         string _dsturl = "http://push2.eastmoney.com/api/qt/stock/get";
         Dictionary<string, HqInfo> _tasks = new Dictionary<string, HqInfo>();
 
+        public EmMarket(DataGridView gdv) : base(gdv)
+        {
+        }
+
         public override string GetCombineCode(DataGridViewRow row)
         {
             // An empty result tells ReadFromWeb to skip the row.
@@ -98,7 +102,7 @@ namespace StockReminder
             }
             else if (cat == ResourceVault.ReadEncryptedString(710) || cat == ResourceVault.ReadEncryptedString(718))
             {
-                ReadOtherStock(hi);
+                ReadStock(hi);
             }
             else if (cat == ResourceVault.ReadEncryptedString(684) || cat == ResourceVault.ReadEncryptedString(700))
             {

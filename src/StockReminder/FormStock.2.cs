@@ -32,6 +32,11 @@ namespace StockReminder
         private DataGridViewTextBoxColumn column18;
         private DataGridViewTextBoxColumn column19;
 
+        public FormStock()
+        {
+            InitializeComponent();
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)

@@ -14,7 +14,7 @@ namespace StockReminder
         {
             if (ShowAgreement)
             {
-                ReminderBase.FormAgreementReminder form = new ReminderBase.FormAgreementReminder();
+                ReminderBase.FormAgreementWithdraw form = new ReminderBase.FormAgreementWithdraw();
                 form.SetSrc(ResourceDecryption.ResourceVault.ReadEncryptedString(3022));
                 form.ShowDialog();
                 if (form.agree)
@@ -298,7 +298,7 @@ namespace StockReminder
             // Columns that are loaded and saved. Other columns, including the hidden market
             // column, are filled at runtime.
             string[] s = new string[] {
-                ResourceDecryption.ResourceVault.ReadEncryptedString(0),
+                ResourceDecryption.ResourceVault.ReadEncryptedString(338),
                 ResourceDecryption.ResourceVault.ReadEncryptedString(12),
                 ResourceDecryption.ResourceVault.ReadEncryptedString(22),
                 ResourceDecryption.ResourceVault.ReadEncryptedString(38),

@@ -97,6 +97,9 @@ namespace StockReminder
             }
         }
 
+        // Nothing reads an attached instance, so this part has no body and its call compiles away.
+        static partial void AttachInstance(HqInfo instance);
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InvokeSharedAction()
         {
