@@ -41,11 +41,20 @@ namespace ReminderBase
         }
 
         /// <summary>
-        /// Commits a cell that is still being edited, so the rows are read as the user typed them.
+        /// Commits a cell that is still being edited, and passes each row whose code has not been
+        /// through the grid's change handler (its category is still empty) through it, so the rows
+        /// are read as the user typed them. Under Mono a value typed into the grid's new row is
+        /// committed without CellValueChanged.
         /// </summary>
         private void HandledRows(DataGridViewRowCollection rows)
         {
             DataGrid.EndEdit();
+            foreach (DataGridViewRow r in rows)
+            {
+                DataGridViewCell code = r.Cells[ResourceVault.ReadEncryptedString(338)];
+                if (CellHasValue(code) && !CellHasValue(r.Cells[ResourceVault.ReadEncryptedString(12)]))
+                    dgv_CellValueChanged(DataGrid, new DataGridViewCellEventArgs(code.ColumnIndex, r.Index));
+            }
         }
 
         private void ApplyRowValues(DataGridViewRow e, Dictionary<string, string> dic)
@@ -61,12 +70,8 @@ namespace ReminderBase
             // This throws if the cell is still null. Callers only pass rows whose result
             // dictionary is non-empty.
             string btnText = e.Cells[ResourceVault.ReadEncryptedString(768)].Value.ToString();
-            // When the text contains the marker string, only its final character is removed, so
-            // the marker must be one character and sit at the end.
-            if (btnText.Contains(ResourceVault.ReadEncryptedString(2652)))
-            {
-                btnText = btnText.Substring(0, btnText.Length - 1);
-            }
+            // The percent marker that EmMarket appends is removed before parsing.
+            btnText = btnText.Replace(ResourceVault.ReadEncryptedString(2652), "");
             // decimal.Parse throws on non-numeric text; nothing here catches it.
             decimal d = decimal.Parse(btnText);
             Color color1 = d > 0 ? Color.Red : (d < 0 ? Color.Green : Color.Black);
@@ -104,9 +109,9 @@ namespace ReminderBase
             string names = "";
             foreach (DataGridViewRow r in DataGrid.Rows)
             {
-                // Rows whose cell is not visible produce neither a reminder nor an entry in the
-                // warning list.
-                if (!r.Cells[ResourceVault.ReadEncryptedString(338)].Visible)
+                // Rows whose cell is not visible or empty produce neither a reminder nor an entry in
+                // the warning list.
+                if (!r.Cells[ResourceVault.ReadEncryptedString(338)].Visible || !CellHasValue(r.Cells[ResourceVault.ReadEncryptedString(338)]))
                 {
                     continue;
                 }
@@ -210,10 +215,7 @@ namespace ReminderBase
             }
             t = e.Cells[ResourceVault.ReadEncryptedString(890)].Value.ToString();
             // The same marker as in ApplyRowValues is stripped before parsing.
-            if (t.Contains(ResourceVault.ReadEncryptedString(2652)))
-            {
-                t = t.Substring(0, t.Length - 1);
-            }
+            t = t.Replace(ResourceVault.ReadEncryptedString(2652), "");
             try
             {
                 if (decimal.Parse(t) > 0.0M)
@@ -229,7 +231,7 @@ namespace ReminderBase
         {
             // The Tag keeps the state on the cell so later code can read it without recomputing.
             row.Cells[ResourceVault.ReadEncryptedString(890)].Tag = e;
-            if (e == ReminderState.None)
+            if (e != ReminderState.Upload)
             {
                 row.Cells[ResourceVault.ReadEncryptedString(118)].Style.ForeColor = Color.Black;
             }
@@ -276,7 +278,7 @@ namespace ReminderBase
                 e.Cells[ResourceVault.ReadEncryptedString(890)].Value.ToString(),
                 m,
                 ResourceVault.ReadEncryptedString(1534),
-                e.Cells[ResourceVault.ReadEncryptedString(8400)].Value.ToString()
+                e.Cells[ResourceVault.ReadEncryptedString(1102)].Value.ToString()
             });
             // The last cell is optional and is appended only when it holds a value.
             if (e.Cells[ResourceVault.ReadEncryptedString(150)].Value != null)

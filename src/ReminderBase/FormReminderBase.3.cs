@@ -245,12 +245,12 @@ namespace ReminderBase
         }
 
         /// <summary>
-        /// Returns true when the row's reminder date is earlier than now and shows a message.
+        /// Returns true when the row's quote is dated before today and shows a message.
         /// DateTime.Parse throws if the cell is empty or not a date.
         /// </summary>
         private bool CheckAndNotifyDue(DataGridViewRow e)
         {
-            if (DateTime.Parse(e.Cells[ResourceVault.ReadEncryptedString(1172)].Value.ToString()) < DateTime.Now)
+            if (DateTime.Parse(e.Cells[ResourceVault.ReadEncryptedString(1172)].Value.ToString()) < DateTime.Today)
             {
                 MessageBox.Show(ResourceVault.ReadEncryptedString(8590));
                 return true;
@@ -264,9 +264,9 @@ namespace ReminderBase
             // neither evaluated nor passed to ProcessRows.
             if (CheckAndNotifyDue(e)) return;
 
-            // The level is recalculated only when the price passes ValidCurPrice, since
+            // The price reminder runs only when the price passes ValidCurPrice, since
             // GetReminderText throws on an unreadable price. ProcessRows still runs either way.
-            if (ValidCurPrice(e)) GetReminderText(e);
+            if (ValidCurPrice(e)) CheckPriceReminder(e);
 
             ProcessRows(e);
         }

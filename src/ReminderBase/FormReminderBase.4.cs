@@ -54,7 +54,7 @@ namespace ReminderBase
                 + row.Cells[ResourceVault.ReadEncryptedString(350)].Value.ToString()
                 + msg
                 + ResourceVault.ReadEncryptedString(1534)
-                + row.Cells[ResourceVault.ReadEncryptedString(8400)].Value.ToString();
+                + row.Cells[ResourceVault.ReadEncryptedString(1102)].Value.ToString();
             if (row.Cells[ResourceVault.ReadEncryptedString(150)].Value != null)
             {
                 msg = msg + ResourceVault.ReadEncryptedString(1534)

@@ -47,9 +47,10 @@ namespace ReminderBase
             {
                 SoundPlayer s = new SoundPlayer();
                 // Plays the file that BrowseSoundFile copies to the fixed path under the startup
-                // folder; any failure only shows a message.
+                // folder; any failure only shows a message. Loading waits for the file, so a
+                // missing one fails here rather than on another thread.
                 s.SoundLocation = Path.Combine(Application.StartupPath, ResourceVault.ReadEncryptedString(9226));
-                s.LoadAsync();
+                s.Load();
                 s.Play();
             }
             catch

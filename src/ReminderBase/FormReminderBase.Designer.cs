@@ -10,30 +10,31 @@ namespace ReminderBase
             decimal unit;
             decimal reference;
             decimal current;
-            if (e.Cells["CHANGE"].Value != null)
+            // The state is kept in the quote value cell's Tag by FormatRowByValueMode.
+            if (e.Cells[ResourceDecryption.ResourceVault.ReadEncryptedString(890)].Tag != null)
             {
-                uploadState = ((ReminderState) e.Cells["CHANGE"].Value);
+                uploadState = ((ReminderState) e.Cells[ResourceDecryption.ResourceVault.ReadEncryptedString(890)].Tag);
             }
             else
             {
                 FormatRowByValueMode(e, ReminderState.Normal);
                 return "";
             }
-            str = e.Cells["CHANGE"].Value.ToString();
+            str = e.Cells[ResourceDecryption.ResourceVault.ReadEncryptedString(890)].Value.ToString();
             unit = 1.0M;
-            if (str.EndsWith("+"))
+            if (str.EndsWith(ResourceDecryption.ResourceVault.ReadEncryptedString(2652)))
             {
-                str = str.Substring(0, str.Length - 1);
+                str = str.Substring(0, str.Length - ResourceDecryption.ResourceVault.ReadEncryptedString(2652).Length);
                 unit = 0.01M;
             }
             reference = str.ToDecimal() * unit;
             try
             {
-                str = e.Cells["今开"].Value.ToString();
+                str = e.Cells[ResourceDecryption.ResourceVault.ReadEncryptedString(118)].Value.ToString();
                 unit = 1.0M;
-                if (str.EndsWith("+"))
+                if (str.EndsWith(ResourceDecryption.ResourceVault.ReadEncryptedString(2652)))
                 {
-                    str = str.Substring(0, str.Length - 1);
+                    str = str.Substring(0, str.Length - ResourceDecryption.ResourceVault.ReadEncryptedString(2652).Length);
                     unit = 0.01M;
                 }
                 current = str.ToDecimal() * unit;

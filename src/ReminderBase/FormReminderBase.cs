@@ -304,7 +304,7 @@ namespace ReminderBase
             {
                 r.Cells[ResourceVault.ReadEncryptedString(38)].Value = "";
             }
-            CheckPriceHighLowThrehold(e);
+            GdvCellValueChanged(e);
             gdvInChecking = false;
         }
 
