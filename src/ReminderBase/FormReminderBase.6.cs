@@ -62,7 +62,16 @@ namespace ReminderBase
         private void BrowseSoundFile(object e, EventArgs m)
         {
             fileDialog.FileName = "";
-            fileDialog.Filter = ResourceVault.ReadEncryptedString(9274);
+            // A filter not in "description|pattern" form is refused by the dialog; it then opens
+            // without one.
+            try
+            {
+                fileDialog.Filter = ResourceVault.ReadEncryptedString(9274);
+            }
+            catch (ArgumentException)
+            {
+                fileDialog.Filter = "";
+            }
             if (fileDialog.ShowDialog() != DialogResult.OK)
                 return;
             string target = Path.Combine(Application.StartupPath, ResourceVault.ReadEncryptedString(9226));
