@@ -102,19 +102,31 @@ namespace StockReminder.Tests
     }
 
     /// <summary>
-    /// Runs stubs/quote_service.py on a data file of the test's own, writing into the working
-    /// directory, where the program reads its quote addresses.
+    /// Runs stubs/quote_service.py on data files of the test's own, writing into the working
+    /// directory, where the program reads its quote addresses, and answering history requests on
+    /// the port the test command's http_proxy names.
     /// </summary>
     public sealed class QuoteService : IDisposable
     {
         readonly Process process;
-        readonly string dataFile = Path.GetFullPath("test-quotes.csv");
+        readonly string quotesFile = Path.GetFullPath("test-quotes.csv");
+        readonly string historyFile = Path.GetFullPath("test-history.csv");
+        public readonly List<string> Requests = new List<string>();
 
         public QuoteService()
         {
-            File.WriteAllText(dataFile, "");
+            File.WriteAllText(quotesFile, "");
+            File.WriteAllText(historyFile, "");
             string script = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/quote_service.py"));
-            process = Process.Start(new ProcessStartInfo("python3", "\"" + script + "\" . \"" + dataFile + "\"") { UseShellExecute = false });
+            string port = new Uri(Environment.GetEnvironmentVariable("http_proxy")).Port.ToString();
+            var start = new ProcessStartInfo("python3", string.Format("\"{0}\" . --quotes \"{1}\" --history \"{2}\" --port {3}", script, quotesFile, historyFile, port))
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true
+            };
+            process = Process.Start(start);
+            process.OutputDataReceived += (s, e) => { if (e.Data != null) lock (Requests) Requests.Add(e.Data); };
+            process.BeginOutputReadLine();
         }
 
         /// <summary>
@@ -122,8 +134,16 @@ namespace StockReminder.Tests
         /// </summary>
         public void Serve(params string[] lines)
         {
-            File.WriteAllLines(dataFile, lines);
+            File.WriteAllLines(quotesFile, lines);
             Windows.Wait(1600);
+        }
+
+        /// <summary>
+        /// Replaces the served history (lines as in stubs/history.csv).
+        /// </summary>
+        public void History(params string[] lines)
+        {
+            File.WriteAllLines(historyFile, lines);
         }
 
         public void Dispose()

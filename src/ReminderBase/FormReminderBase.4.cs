@@ -242,6 +242,18 @@ namespace ReminderBase
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected virtual void GdvCellValueChanged(DataGridViewCellEventArgs e) { }
 
+        /// <summary>
+        /// Formats a price with the given number format, so that it reads back as a decimal; a
+        /// format whose result does not (a placeholder of the vault's stand-in) gives the plain
+        /// decimal text instead.
+        /// </summary>
+        protected static string FormatNumber(decimal value, string format)
+        {
+            string text = value.ToString(format);
+            decimal parsed;
+            return decimal.TryParse(text, out parsed) ? text : value.ToString();
+        }
+
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected static bool CellHasValue(DataGridViewCell cell)
         {

@@ -221,7 +221,7 @@ namespace StockDayavg
                     // today's price a0. Example: period 5, stored sum 40.00, a0 10.50 gives
                     // (40.00+10.50)/5 = 10.10. A zero sum means no history came back, so the cell
                     // is cleared instead of showing a value based on today alone.
-                    row.Cells[ResourceVault.ReadEncryptedString(468)].Value = ((sum1 + a0) / period).ToString(ResourceVault.ReadEncryptedString(498));
+                    row.Cells[ResourceVault.ReadEncryptedString(468)].Value = FormatNumber((sum1 + a0) / period, ResourceVault.ReadEncryptedString(498));
                 }
                 else
                 {
@@ -251,7 +251,7 @@ namespace StockDayavg
             {
                 // Same construction as the first average: period2-1 stored prices plus a0, divided
                 // by period2. The cell is blanked when the stored sum is zero.
-                row.Cells[ResourceVault.ReadEncryptedString(508)].Value = ((sum2 + a0) / period2).ToString(ResourceVault.ReadEncryptedString(498));
+                row.Cells[ResourceVault.ReadEncryptedString(508)].Value = FormatNumber((sum2 + a0) / period2, ResourceVault.ReadEncryptedString(498));
             }
             else
             {

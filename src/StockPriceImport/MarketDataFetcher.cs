@@ -44,9 +44,11 @@ namespace StockPriceImport
             try
             {
                 string line = reader.ReadLine();
-                // Lines starting with '#' before the key are skipped. A file holding only such
-                // lines makes ReadLine return null, which the catch turns into false.
-                while (line.IndexOf('#') == 0)
+                // Lines starting with '#' before the key, and the two leading lines UpdateRow
+                // writes, are skipped. A file holding only such lines makes ReadLine return null,
+                // which the catch turns into false.
+                while (line.IndexOf('#') == 0 || line == ResourceVault.ReadEncryptedString(1376)
+                    || line == ResourceVault.ReadEncryptedString(1420))
                 {
                     line = reader.ReadLine();
                 }
@@ -102,7 +104,7 @@ namespace StockPriceImport
             string cacheFile = cacheDir + ResourceVault.ReadEncryptedString(1358) + stockId + ResourceVault.ReadEncryptedString(1364);
             if (LoadCacheFile(cacheFile, cacheKey)) return;
 
-            DateTime lastDate = DateTime.Parse(ResultCache[code]["...."]);
+            DateTime lastDate = DateTime.Parse(ResultCache[code][ResourceVault.ReadEncryptedString(1172)]);
             DateTime startDate = FindStartDate(stockId, lastDate);
             List<PricePoint> prices = FetchHistory(stockId, startDate);
             priceCache[cacheKey] = prices;
@@ -141,11 +143,11 @@ namespace StockPriceImport
             html = DownloadString(url, Encoding.GetEncoding("GB2312"));
             start = html.IndexOf("<table");
             end = html.IndexOf("</table");
-            // Narrows the page to the first table, then to its first cell. The rows are searched
-            // inside that cell.
+            // Narrows the page to the first table, then to its cells, from the first to the last.
+            // The rows are searched inside them.
             html = html.Substring(start, end - start);
             start = html.IndexOf("<td");
-            end = html.IndexOf("</td");
+            end = html.LastIndexOf("</td");
             html = html.Substring(start, end - start);
             if (html.IndexOf(ResourceVault.ReadEncryptedString(1796)) != -1)
             {
@@ -233,7 +235,7 @@ namespace StockPriceImport
             // When the newest cached entry has the same date as the one held in ResultCache, it is
             // left out of the sum, so the sum covers the days before that date. The cached list
             // itself is not changed.
-            if (prices.Count > 0 && DateTime.Parse(ResultCache[code]["...."]) == prices[0].Date)
+            if (prices.Count > 0 && DateTime.Parse(ResultCache[code][ResourceVault.ReadEncryptedString(1172)]) == prices[0].Date)
             {
                 List<PricePoint> trimmed = new List<PricePoint>(prices);
                 trimmed.RemoveAt(0);
