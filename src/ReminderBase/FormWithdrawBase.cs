@@ -14,6 +14,49 @@ namespace ReminderBase
             InitializeComponent();
         }
 
+        /// <summary>
+        /// DataGrid is assigned first, because the load/save column list and EmMarket both work
+        /// on it. The pullback price is saved with its inputs, so a loaded row keeps its line.
+        /// </summary>
+        protected override void CaseInit()
+        {
+            DataGrid = dataGridViewWithdraw;
+            SetGdvLoadSaveIndexs(new string[] {
+                ResourceVault.ReadEncryptedString(338), ResourceVault.ReadEncryptedString(12),
+                ResourceVault.ReadEncryptedString(22), ResourceVault.ReadEncryptedString(38),
+                ColumnBasePrice, ColumnTopPrice, ColumnWdRatio, ColumnWdPrice,
+                ResourceVault.ReadEncryptedString(118), ResourceVault.ReadEncryptedString(150) });
+            ReadMarketOneByOne = false;
+            Market = new StockReminder.EmMarket(DataGrid);
+            Market.DetectProxy();
+        }
+
+        /// <summary>
+        /// Attached only once the loaded rows are in, so loading does not go through the change
+        /// handler.
+        /// </summary>
+        void FormWithdrawBase_Load(object sender, EventArgs e)
+        {
+            DataGrid.CellValueChanged += dgv_CellValueChanged;
+        }
+
+        /// <summary>
+        /// A typed code gets its category and market; an edited input of the pullback line, or a
+        /// new day high, recalculates the line.
+        /// </summary>
+        protected override void GdvCellValueChanged(DataGridViewCellEventArgs e)
+        {
+            DataGridViewRow row = DataGrid.Rows[e.RowIndex];
+            if (e.ColumnIndex == DataGrid.Columns[ResourceVault.ReadEncryptedString(338)].Index)
+            {
+                string cat = "", market = ResourceVault.ReadEncryptedString(330);
+                StockReminder.FormStock.GenCatMarketFromCode(row, ref cat, ref market);
+                row.Cells[ResourceVault.ReadEncryptedString(12)].Value = cat;
+                row.Cells[ResourceVault.ReadEncryptedString(22)].Value = market;
+            }
+            CalcWdPrice(e);
+        }
+
         private static string ColumnNewPrice
         {
             get { return ResourceVault.ReadEncryptedString(350); }
@@ -322,7 +365,7 @@ namespace ReminderBase
                 // 10, ratio 38.2 gives 20 - 10 * 0.382 = 16.18. Ratio 0 puts it on the top, 100 on
                 // the base.
                 decimal wdPrice = top - (top - basePrice) * ratio * 0.01m;
-                row.Cells[ColumnWdPrice].Value = wdPrice.ToString(ResourceVault.ReadEncryptedString(11992));
+                row.Cells[ColumnWdPrice].Value = FormatNumber(wdPrice, ResourceVault.ReadEncryptedString(11992));
             }
             catch
             {
