@@ -120,10 +120,6 @@ namespace StockReminder.Tests
             form.Close();
         }
 
-        static int Count(string text, string part)
-        {
-            return text.Split(new[] { part }, StringSplitOptions.None).Length - 1;
-        }
 
         [Theory]
         [InlineData(null, "10.5", 0, TrendState.Above)]

@@ -122,7 +122,7 @@ namespace StockReminder.Tests
 
             Reflect.Call(form, "ProcessRows", row);
             Reflect.Call(form, "ProcessRows", row);
-            Assert.Equal(1, Popup(form).Split(new[] { "趋势" }, StringSplitOptions.None).Length - 1);
+            Assert.Equal(1, Count(Popup(form), "趋势"));
             Assert.Equal(Color.Red, row.Cells[V(118)].Style.ForeColor);
 
             row.Cells[V(118)].Value = "2" + V(2652);

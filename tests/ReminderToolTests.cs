@@ -158,10 +158,6 @@ namespace StockReminder.Tests
             form.Close();
         }
 
-        static int Count(string text, string part)
-        {
-            return text.Split(new[] { part }, StringSplitOptions.None).Length - 1;
-        }
 
         static ClockInfo Clock(string perwhat, string freq, string remark, int minuteOffset = 0)
         {

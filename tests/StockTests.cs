@@ -134,8 +134,8 @@ namespace StockReminder.Tests
             Assert.Equal(Color.Green, row.Cells[V(3036)].Style.ForeColor);
             Assert.Equal(Color.Black, row.Cells[V(3062)].Style.ForeColor);
             string popup = Popup(form);
-            Assert.Equal(1, popup.Split(new[] { V(8430) }, StringSplitOptions.None).Length - 1);
-            Assert.Equal(1, popup.Split(new[] { V(8536) }, StringSplitOptions.None).Length - 1);
+            Assert.Equal(1, Count(popup, V(8430)));
+            Assert.Equal(1, Count(popup, V(8536)));
             form.Close();
         }
 
@@ -148,7 +148,7 @@ namespace StockReminder.Tests
             Refresh(form);
             Refresh(form);
             Refresh(form);
-            Assert.Equal(1, Popup(form).Split(new[] { "趋势" }, StringSplitOptions.None).Length - 1);
+            Assert.Equal(1, Count(Popup(form), "趋势"));
             Assert.Equal(Color.Red, row.Cells[V(118)].Style.ForeColor);
             row.Cells[V(118)].Value = "2" + V(2652);
             Refresh(form);

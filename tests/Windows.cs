@@ -62,6 +62,11 @@ namespace StockReminder.Tests
             return Reflect.Get<RichTextBox>(Reflect.Get<FormMsg>(form, "messageForm"), "messageTextBox").Text;
         }
 
+        public static int Count(string text, string part)
+        {
+            return text.Split(new[] { part }, StringSplitOptions.None).Length - 1;
+        }
+
         /// <summary>
         /// Runs the action and closes each message box it shows, returning their texts.
         /// </summary>

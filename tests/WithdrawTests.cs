@@ -21,10 +21,6 @@ namespace StockReminder.Tests
             return "600000,甲银行," + price + ",10.20,10.10,10.80,10.00,1.00,1.25,123456789";
         }
 
-        static int Count(string text, string part)
-        {
-            return text.Split(new[] { part }, StringSplitOptions.None).Length - 1;
-        }
 
         [Fact]
         public void EditingTheLinesInputsSetsThePullbackPriceOrRefusesBadOnes()
