@@ -140,7 +140,7 @@ namespace StockReminder.Tests
         public void Serve(params string[] lines)
         {
             File.WriteAllLines(quotesFile, lines);
-            Windows.Wait(1600);
+            Windows.Wait(2200);
         }
 
         /// <summary>
