@@ -178,7 +178,8 @@ namespace ReminderBase
         void SendMailMessage(object m)
         {
             string carrier, cell, passwd, body, address; SmtpClient smtp; MailMessage message;
-            string[] parts = ((string)m).Split('^');
+            // The parts are joined with vault 8804 by SendEmailReminder.
+            string[] parts = ((string)m).Split(new string[] { ResourceVault.ReadEncryptedString(8804) }, StringSplitOptions.None);
             carrier = parts[0];
             cell = parts[1];
             passwd = parts[2];
