@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using ReminderBase;
 using Xunit;
@@ -261,8 +262,12 @@ namespace StockReminder.Tests
             Assert.Contains(V(5560), Reflect.Get<Label>(help, "lblSettingInfo").Text);
             Reflect.Get<RadioButton>(help, "rbSettingYes").Checked = true;
             Assert.True(Reflect.Get<Panel>(help, "pnlHelp").Visible);
-            Assert.Equal(new[] { V(5874) }, Answering(() => Reflect.Get<RadioButton>(help, "rbHelpYes").Checked = true));
-            Assert.True(help.IsDisposed || !help.Visible);
+            // A click as Mono handles it: the mouse-down checks the button and runs its handler.
+            var yes = Reflect.Get<RadioButton>(help, "rbHelpYes");
+            var down = Message.Create(yes.Handle, 0x201, (IntPtr)1, (IntPtr)0x50005);
+            Assert.Equal(new[] { V(5874) }, Answering(() => typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(yes, new object[] { down })));
+            Wait(100);
+            Assert.True(help.IsDisposed);
             form.Close();
         }
 

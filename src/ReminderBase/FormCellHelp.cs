@@ -80,7 +80,7 @@ namespace ReminderBase
             {
                 pnlSetting.Visible = false;
                 MessageBox.Show(ResourceVault.ReadEncryptedString(5748));
-                Close();
+                BeginInvoke(new MethodInvoker(Close));
             }
         }
 
@@ -190,12 +190,12 @@ namespace ReminderBase
             if (rbHelpYes.Checked)
             {
                 MessageBox.Show(ResourceVault.ReadEncryptedString(5874));
-                Close();
+                BeginInvoke(new MethodInvoker(Close));
             }
             else
             {
                 MessageBox.Show(ResourceVault.ReadEncryptedString(5904));
-                Close();
+                BeginInvoke(new MethodInvoker(Close));
             }
         }
 
@@ -209,7 +209,7 @@ namespace ReminderBase
             {
                 pnlHelp.Visible = false;
                 MessageBox.Show(ResourceVault.ReadEncryptedString(5786) + carrier + ResourceVault.ReadEncryptedString(5850) + mailSuffix + ResourceVault.ReadEncryptedString(5864));
-                Close();
+                BeginInvoke(new MethodInvoker(Close));
             }
         }
 
