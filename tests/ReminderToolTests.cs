@@ -119,7 +119,9 @@ namespace StockReminder.Tests
             Assert.Equal(new[] { V(8682) }, Answering(() => Refresh(form)));
             Reflect.Get<List<TextBox>>(form, "tbCells")[0].Text = "13800000000";
             Assert.Equal(new[] { V(8700) }, Answering(() => Refresh(form)));
-            Assert.Contains(OpenForms(), f => f is FormCellHelp && f.Text == "13800000000");
+            var help = (FormCellHelp)OpenForms().Find(f => f is FormCellHelp);
+            Assert.Equal("13800000000", Reflect.Get<ComboBox>(help, "cbCell").Text);
+            Assert.True(Reflect.Get<Panel>(help, "pnlConfirm").Visible);
             Assert.Null(row.Cells[V(350)].Value);
             foreach (Form f in OpenForms()) if (f is FormCellHelp) f.Close();
             form.Close();

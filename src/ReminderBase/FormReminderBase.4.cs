@@ -128,7 +128,7 @@ namespace ReminderBase
                         tbPasswds[i].Focus();
                         MessageBox.Show(ResourceVault.ReadEncryptedString(8700));
                         FormCellHelp help = new FormCellHelp(this);
-                        help.Text = tbCells[i].Text.Trim();
+                        help.SetCell(tbCells[i].Text.Trim());
                         help.Show();
                         help.Activate();
                         return false;
