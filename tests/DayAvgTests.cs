@@ -63,6 +63,7 @@ namespace StockReminder.Tests
             Assert.True(HistoryRequests(service) > 0);
             Assert.True(File.Exists(CacheFile()));
             Assert.Equal(14m, Cell(row, 468));
+            Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd"), row.Cells[V(370)].Value);
             form.Close();
 
             int before = HistoryRequests(service);
@@ -74,6 +75,17 @@ namespace StockReminder.Tests
             Assert.Equal(14m, Cell(loaded, 468));
             Assert.Equal(15.5m, Cell(loaded, 508));
             again.Close();
+
+            // A cache file keyed only by this year, not by today, is fetched anew.
+            string[] lines = File.ReadAllLines(CacheFile());
+            string year = DateTime.Today.ToString("yyyy");
+            File.WriteAllLines(CacheFile(), new[] { lines[0], lines[1], lines[2].Substring(0, lines[2].IndexOf(year)) + year, lines[4] });
+            var later = new FormDayAvg();
+            later.Show();
+            Refresh(later);
+            Assert.True(HistoryRequests(service) > before);
+            Assert.Equal(14m, Cell(Grid(later).Rows[0], 468));
+            later.Close();
         }
 
         [Fact]
@@ -163,7 +175,7 @@ namespace StockReminder.Tests
     {
         static string CacheKey()
         {
-            return "600000" + DateTime.Today.ToString("yyyy");
+            return "600000" + DateTime.Today.ToString("yyyyMMdd");
         }
 
         static MarketDataFetcher Fetcher()

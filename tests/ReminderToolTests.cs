@@ -279,8 +279,8 @@ namespace StockReminder.Tests
             string dir = Path.Combine(Path.GetTempPath(), "ie-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             string log = Path.Combine(dir, "opened");
-            File.WriteAllText(Path.Combine(dir, "IE"), "#!/bin/sh\necho \"$1\" > '" + log + "'\n");
-            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(dir, "IE")).WaitForExit();
+            File.WriteAllText(Path.Combine(dir, "iexplore"), "#!/bin/sh\necho \"$1\" > '" + log + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(dir, "iexplore")).WaitForExit();
             string path = Environment.GetEnvironmentVariable("PATH");
             Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
             try

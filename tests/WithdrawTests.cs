@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using ReminderBase;
 using Xunit;
@@ -126,24 +127,36 @@ namespace StockReminder.Tests
         [Fact]
         public void ItsSettingsAndRowsAreReadBackAtTheNextStart()
         {
-            var form = Open<FormWithdrawBase>();
-            Reflect.Get<CheckBox>(form, "checkBoxEnableFS").Checked = true;
-            Reflect.Get<NumericUpDown>(form, "numericUpDownFS").Value = 7;
-            Reflect.Get<CheckBox>(form, "checkBoxEnableWD").Checked = true;
-            Reflect.Get<NumericUpDown>(form, "numericUpDownRange").Value = 15;
-            AddRow(form, 338, "600000", 11770, "10", 11806, "20", 11834, "50");
-            form.Close();
+            // Where the decimal separator is the comma that also separates the settings' fields.
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                var form = Open<FormWithdrawBase>();
+                Reflect.Get<CheckBox>(form, "checkBoxEnableFS").Checked = true;
+                Reflect.Get<NumericUpDown>(form, "numericUpDownFS").Value = 7.5m;
+                Reflect.Get<CheckBox>(form, "checkBoxEnableWD").Checked = true;
+                Reflect.Get<NumericUpDown>(form, "numericUpDownRange").Value = 15;
+                form.numericUpDownRangeRatio.Value = 0.5m;
+                AddRow(form, 338, "600000", 11770, "10", 11806, "20", 11834, "50");
+                form.Close();
 
-            var again = new FormWithdrawBase();
-            again.Show();
-            Assert.True(Reflect.Get<CheckBox>(again, "checkBoxEnableFS").Checked);
-            Assert.Equal(7, Reflect.Get<NumericUpDown>(again, "numericUpDownFS").Value);
-            Assert.True(Reflect.Get<CheckBox>(again, "checkBoxEnableWD").Checked);
-            Assert.Equal(15, Reflect.Get<NumericUpDown>(again, "numericUpDownRange").Value);
-            DataGridViewRow row = Grid(again).Rows[0];
-            Assert.Equal("600000", row.Cells[V(338)].Value);
-            Assert.Equal(15m, decimal.Parse((string)row.Cells[V(11852)].Value));
-            again.Close();
+                var again = new FormWithdrawBase();
+                again.Show();
+                Assert.True(Reflect.Get<CheckBox>(again, "checkBoxEnableFS").Checked);
+                Assert.Equal(7.5m, Reflect.Get<NumericUpDown>(again, "numericUpDownFS").Value);
+                Assert.True(Reflect.Get<CheckBox>(again, "checkBoxEnableWD").Checked);
+                Assert.Equal(15, Reflect.Get<NumericUpDown>(again, "numericUpDownRange").Value);
+                Assert.Equal(0.5m, again.numericUpDownRangeRatio.Value);
+                DataGridViewRow row = Grid(again).Rows[0];
+                Assert.Equal("600000", row.Cells[V(338)].Value);
+                Assert.Equal(15m, decimal.Parse((string)row.Cells[V(11852)].Value));
+                again.Close();
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
     }
 }

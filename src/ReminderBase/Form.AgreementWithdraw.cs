@@ -92,7 +92,7 @@ namespace ReminderBase
 
         private void labelWebClick(object sender, EventArgs e)
         {
-            Process.Start("IE", System.AppDomain.CurrentDomain.BaseDirectory + Content.LicensingFile + ".txt");
+            Process.Start("iexplore", "\"" + System.AppDomain.CurrentDomain.BaseDirectory + Content.LicensingFile + ".txt\"");
         }
 
         /// <summary>

@@ -204,7 +204,7 @@ namespace ReminderBase
             }
             else smtp = new SmtpClient(ResourceVault.ReadEncryptedString(8860), 25);
             #endregion
-            smtp.EnableSsl = false;
+            smtp.EnableSsl = true;
             smtp.UseDefaultCredentials = false;
             smtp.Credentials = new System.Net.NetworkCredential(address, passwd);
             smtp.Timeout = 10000;
@@ -217,7 +217,7 @@ namespace ReminderBase
             message.Priority = System.Net.Mail.MailPriority.High;
             message.Body = body;
             message.IsBodyHtml = false;
-            try { smtp.Send(message); MailSent = true;} catch { }
+            try { smtp.Send(message); MailSent = true;} catch { } finally { message.Dispose(); smtp.Dispose(); }
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

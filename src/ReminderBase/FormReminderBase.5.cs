@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
@@ -48,7 +49,7 @@ namespace ReminderBase
                 x = strLine.Split(',');
                 PopupCheck.Checked = Convert.ToBoolean(x[0]);
                 EmailCheck.Checked = Convert.ToBoolean(x[1]);
-                numericUpDownRangeRatio.Value = Convert.ToDecimal(x[2]);
+                numericUpDownRangeRatio.Value = Convert.ToDecimal(x[2], CultureInfo.InvariantCulture);
 
                 strLine = Convert.ToString(objReader.ReadLine());
                 x = strLine.Split(',');
@@ -175,7 +176,7 @@ namespace ReminderBase
                 strItems = retryDelay + "," + savedHeight;
             sw.WriteLine(strItems);
 
-            sw.WriteLine(PopupCheck.Checked + "," + EmailCheck.Checked + "," + numericUpDownRangeRatio.Value + ",");
+            sw.WriteLine(PopupCheck.Checked + "," + EmailCheck.Checked + "," + numericUpDownRangeRatio.Value.ToString(CultureInfo.InvariantCulture) + ",");
             sw.WriteLine(hideToTray + "," + isInitialized + ",");
             sw.WriteLine(alarmCheckBox.Checked + "," + hourInput.Value + "," + minuteInput.Value + "," + remarkBox.Text + ",");
             sw.WriteLine(ResourceVault.ReadEncryptedString(9070));

@@ -136,7 +136,7 @@ namespace ReminderBase
             this.panelFS.Controls.Add(this.numericUpDownFS);
             this.panelFS.Location = new System.Drawing.Point(745, 132);
             this.panelFS.Margin = new System.Windows.Forms.Padding(0);
-            this.panelFS.Name = "panelClock";
+            this.panelFS.Name = "panelFS";
             this.panelFS.Size = new System.Drawing.Size(300, 28);
             this.panelFS.TabIndex = 29;
             // 

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using System.IO;
@@ -97,11 +98,11 @@ namespace ReminderBase
             // drop percentage. LoadMoreFromFile reads the fields back in this same order.
             string line = checkBoxEnableFS.Checked.ToString();
             line += ",";
-            line += numericUpDownFS.Value.ToString();
+            line += numericUpDownFS.Value.ToString(CultureInfo.InvariantCulture);
             line += ",";
             line += checkBoxEnableWD.Checked.ToString();
             line += ",";
-            line += numericUpDownRange.Value.ToString();
+            line += numericUpDownRange.Value.ToString(CultureInfo.InvariantCulture);
             file.WriteLine(line);
         }
 
@@ -116,9 +117,9 @@ namespace ReminderBase
             string[] str = objReader.ReadLine().Split(',');
             checkBoxEnableFS.Checked = bool.Parse(str[0]);
             // A value outside the control's Minimum/Maximum throws when assigned.
-            numericUpDownFS.Value = decimal.Parse(str[1]);
+            numericUpDownFS.Value = decimal.Parse(str[1], CultureInfo.InvariantCulture);
             checkBoxEnableWD.Checked = bool.Parse(str[2]);
-            numericUpDownRange.Value = decimal.Parse(str[3]);
+            numericUpDownRange.Value = decimal.Parse(str[3], CultureInfo.InvariantCulture);
         }
 
         /// <summary>

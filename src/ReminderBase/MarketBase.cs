@@ -151,7 +151,7 @@ namespace ReminderBase
             }
             //设置编码
             webclient.Encoding = code;
-            return webclient.DownloadString(url);
+            using (webclient) return webclient.DownloadString(url);
         }
 
         //格式化字符串金额
@@ -207,7 +207,7 @@ namespace ReminderBase
             // Uses the same proxy rule as the two-argument overload. Headers are added before the
             // request, and a duplicate key throws from Headers.Add.
             if (bException) webclient.Proxy = null;
-            return webclient.DownloadString(url);
+            using (webclient) return webclient.DownloadString(url);
         }
 
         //查询当前行情时间

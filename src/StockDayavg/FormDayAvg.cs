@@ -84,6 +84,7 @@ namespace StockDayavg
                     // Declining the agreement ends the whole process immediately.
                     Environment.Exit(0);
                 }
+                fm.Dispose();
             }
 
 

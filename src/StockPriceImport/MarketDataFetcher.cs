@@ -90,10 +90,10 @@ namespace StockPriceImport
             string code = (string)GetCombineCode(row);
             if (!ResultCache.ContainsKey(code)) return;
             string stockId = row.Cells[ResourceVault.ReadEncryptedString(338)].Value.ToString();
-            // The key carries the current year. A new year therefore misses both the memory cache
+            // The key carries the current day. A new day therefore misses both the memory cache
             // and the file's key line, and the history is fetched again.
-            string cacheKey = code + DateTime.Today.ToString("yyyy");
-            // A stock already cached for this year is neither read from disk nor downloaded again.
+            string cacheKey = code + DateTime.Today.ToString("yyyyMMdd");
+            // A stock already cached today is neither read from disk nor downloaded again.
             if (priceCache.ContainsKey(cacheKey)) return;
 
             string cacheDir = "Caches";
@@ -229,7 +229,7 @@ namespace StockPriceImport
             List<PricePoint> prices;
             int index;
             code = (string)GetCombineCode(row);
-            cacheKey = code + DateTime.Today.ToString("yyyy");
+            cacheKey = code + DateTime.Today.ToString("yyyyMMdd");
             if (!priceCache.ContainsKey(cacheKey)) { return sum; }
             prices = priceCache[cacheKey];
             // When the newest cached entry has the same date as the one held in ResultCache, it is
@@ -256,12 +256,12 @@ namespace StockPriceImport
             today = DateTime.Today;
             string cacheKey;
             List<PricePoint> prices;
-            cacheKey = (string)GetCombineCode(row) + today.ToString("yyyy");
+            cacheKey = (string)GetCombineCode(row) + today.ToString("yyyyMMdd");
 
             if (!priceCache.ContainsKey(cacheKey)) { return ""; }
             prices = priceCache[cacheKey];
             if (prices.Count == 0) { return today.ToString("yyyy-MM-dd"); }
-            return prices[prices.Count - 1].Date.ToString("yyyy-MM-dd");
+            return prices[0].Date.ToString("yyyy-MM-dd");
         }
     }
 }

@@ -21,6 +21,7 @@ namespace StockReminder
                     ShowAgreement = !form.checkBoxNotShowAgain.Checked;
                 else
                     Environment.Exit(0);
+                form.Dispose();
             }
             // Fills category and market only for rows whose category cell is still empty, so
             // categories the user picked and saved are not overwritten by the prefix rules.
