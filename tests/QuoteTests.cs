@@ -65,8 +65,8 @@ namespace StockReminder.Tests
             service.Serve(Bank);
             var form = Open<FormStock>();
             DataGridViewRow bank = AddRow(form, 338, "600000", 3062, "10", 3036, "11");
-            Reflect.Get<NumericUpDown>(form, "amountUpDown").Value = 1;
-            Reflect.Get<CheckBox>(form, "applyCheckBox").Checked = true;
+            Reflect.Get<NumericUpDown>(form, "intervalUpDown").Value = 1;
+            Reflect.Get<CheckBox>(form, "autoRefreshCheckBox").Checked = true;
             Assert.False(Reflect.Get<Button>(form, "refreshButton").Enabled);
             Assert.False(Reflect.Get<CheckBox>(form, "alertCheckBox").Enabled);
 
@@ -74,7 +74,7 @@ namespace StockReminder.Tests
             Wait(2500);
             Assert.Equal("10.60", bank.Cells[V(350)].Value);
 
-            Reflect.Get<CheckBox>(form, "applyCheckBox").Checked = false;
+            Reflect.Get<CheckBox>(form, "autoRefreshCheckBox").Checked = false;
             Assert.True(Reflect.Get<Button>(form, "refreshButton").Enabled);
             Assert.True(Reflect.Get<CheckBox>(form, "alertCheckBox").Checked);
             form.Close();

@@ -39,7 +39,7 @@ namespace StockReminder.Tests
         public void EachReminderPlaysTheChosenSoundAndAMissingOneOnlyShowsAMessage()
         {
             var form = Open<FormStock>();
-            Reflect.Get<CheckBox>(form, "EmailCheck").Checked = true;
+            Reflect.Get<CheckBox>(form, "SoundCheck").Checked = true;
             string sound = Path.Combine(Application.StartupPath, V(9226));
             File.Delete(sound);
             Assert.Single(Answering(() => Send(form, "no sound")));
@@ -151,12 +151,12 @@ namespace StockReminder.Tests
             Reflect.Get<NumericUpDown>(form, "hourInput").Value = DateTime.Now.Hour;
             Reflect.Get<NumericUpDown>(form, "minuteInput").Value = DateTime.Now.Minute;
             Reflect.Get<CheckBox>(form, "alarmCheckBox").Checked = true;
-            Reflect.Call(form, "OnCheckTimerTick", null, EventArgs.Empty);
-            Reflect.Call(form, "OnCheckTimerTick", null, EventArgs.Empty);
+            Reflect.Call(form, "OnClockTimerTick", null, EventArgs.Empty);
+            Reflect.Call(form, "OnClockTimerTick", null, EventArgs.Empty);
             Assert.Equal(1, Count(Popup(form), "clock"));
             Reflect.Get<NumericUpDown>(form, "minuteInput").Value = (DateTime.Now.Minute + 1) % 60;
             Reflect.Get<NumericUpDown>(form, "minuteInput").Value = DateTime.Now.Minute;
-            Reflect.Call(form, "OnCheckTimerTick", null, EventArgs.Empty);
+            Reflect.Call(form, "OnClockTimerTick", null, EventArgs.Empty);
             Assert.Equal(2, Count(Popup(form), "clock"));
             form.Close();
         }
@@ -241,8 +241,8 @@ namespace StockReminder.Tests
             var again = new FormStock();
             Reflect.Call(again, "CaseInit");
             Reflect.Call(again, "LoadSettings");
-            Assert.True(Reflect.Get<bool>(again, "hideToTray"));
-            Assert.False(Reflect.Get<bool>(again, "isInitialized"));
+            Assert.True(Reflect.Get<bool>(again, "rememberMinOption"));
+            Assert.False(Reflect.Get<bool>(again, "minimizeOnly"));
             form.Close();
         }
 

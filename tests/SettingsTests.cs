@@ -22,7 +22,7 @@ namespace StockReminder.Tests
             Reflect.Call(first, "CaseInit");
             first.Size = new System.Drawing.Size(900, 600);
             Reflect.Get<CheckBox>(first, "PopupCheck").Checked = true;
-            Reflect.Get<CheckBox>(first, "EmailCheck").Checked = false;
+            Reflect.Get<CheckBox>(first, "SoundCheck").Checked = false;
             first.numericUpDownRangeRatio.Value = 2.5m;
             Reflect.Set(first, "ShowAgreement", false);
             DataGridView grid = Reflect.Get<DataGridView>(first, "DataGrid");
@@ -40,7 +40,7 @@ namespace StockReminder.Tests
             DataGridView grid2 = Reflect.Get<DataGridView>(second, "DataGrid");
             Assert.Equal(new System.Drawing.Size(900, 600), second.Size);
             Assert.True(Reflect.Get<CheckBox>(second, "PopupCheck").Checked);
-            Assert.False(Reflect.Get<CheckBox>(second, "EmailCheck").Checked);
+            Assert.False(Reflect.Get<CheckBox>(second, "SoundCheck").Checked);
             Assert.Equal(2.5m, second.numericUpDownRangeRatio.Value);
             Assert.Equal(2, grid2.Rows.Count);
             Assert.Equal("600000", grid2.Rows[0].Cells[V(338)].Value);

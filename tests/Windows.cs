@@ -27,7 +27,7 @@ namespace StockReminder.Tests
             var first = new T();
             Reflect.Call(first, "CaseInit");
             Reflect.Set(first, "ShowAgreement", false);
-            Reflect.Get<CheckBox>(first, "EmailCheck").Checked = false;
+            Reflect.Get<CheckBox>(first, "SoundCheck").Checked = false;
             Reflect.Get<CheckBox>(first, "PopupCheck").Checked = true;
             Reflect.Call(first, "SaveSettings");
             var form = new T();

@@ -16,11 +16,11 @@ namespace ReminderBase
         {
             components = new System.ComponentModel.Container();
             settingsGroup = new GroupBox();
-            buttonPanel = new Panel();
+            ratioPanel = new Panel();
             numericUpDownRangeRatio = new NumericUpDown();
             nextLabel = new Label();
             lastLabel = new Label();
-            gridGroup = new GroupBox();
+            accountGroup = new GroupBox();
             versionLabel = new Label();
             layoutPanel = new TableLayoutPanel();
             captionLabel = new Label();
@@ -36,31 +36,31 @@ namespace ReminderBase
             detailLabel = new Label();
             cellLabel = new Label();
             optionsPanel = new Panel();
-            ThreadedSendCheck = new CheckBox();
+            SendFailureCheck = new CheckBox();
             helpLink = new LinkLabel();
             hintLabel = new Label();
             secondCheckBox = new CheckBox();
-            defaultCarrierCombo = new ComboBox();
+            secondCarrierCombo = new ComboBox();
             phoneTextBox = new TextBox();
-            confirmPasswordBox = new TextBox();
+            secondPasswordBox = new TextBox();
             emailTextBox = new TextBox();
             statusInfoLabel = new Label();
-            btnRemove = new Button();
+            browseSoundButton = new Button();
             PopupCheck = new CheckBox();
-            browseButton = new Button();
-            EmailCheck = new CheckBox();
+            playSoundButton = new Button();
+            SoundCheck = new CheckBox();
             intervalLabel = new Label();
-            amountUpDown = new NumericUpDown();
-            applyCheckBox = new CheckBox();
+            intervalUpDown = new NumericUpDown();
+            autoRefreshCheckBox = new CheckBox();
             refreshButton = new Button();
             noticeLabel = new Label();
             label6 = new Label();
-            checkTimer2 = new System.Windows.Forms.Timer(components);
+            refreshTimer = new System.Windows.Forms.Timer(components);
             fileDialog = new OpenFileDialog();
             titleLabel = new Label();
             alertCheckBox = new CheckBox();
-            okButton = new Button();
-            playButton = new Button();
+            moveUpButton = new Button();
+            moveDownButton = new Button();
             notifyIcon1 = new NotifyIcon(components);
             alarmCheckBox = new CheckBox();
             rangeLabel = new Label();
@@ -69,17 +69,17 @@ namespace ReminderBase
             minuteInput = new NumericUpDown();
             hourInput = new NumericUpDown();
             ratioLabel = new Label();
-            blinkTimer = new System.Windows.Forms.Timer(components);
-            closeButton = new Button();
-            exitButton = new Button();
-            checkTimer = new System.Windows.Forms.Timer(components);
+            clockTimer = new System.Windows.Forms.Timer(components);
+            showMessagesButton = new Button();
+            moreRemindersButton = new Button();
+            clocksTimer = new System.Windows.Forms.Timer(components);
             settingsGroup.SuspendLayout();
-            buttonPanel.SuspendLayout();
+            ratioPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)numericUpDownRangeRatio).BeginInit();
-            gridGroup.SuspendLayout();
+            accountGroup.SuspendLayout();
             layoutPanel.SuspendLayout();
             optionsPanel.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)amountUpDown).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)intervalUpDown).BeginInit();
             panelClock.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)minuteInput).BeginInit();
             ((System.ComponentModel.ISupportInitialize)hourInput).BeginInit();
@@ -87,12 +87,12 @@ namespace ReminderBase
             // 
             // settingsGroup
             // 
-            settingsGroup.Controls.Add(buttonPanel);
-            settingsGroup.Controls.Add(gridGroup);
-            settingsGroup.Controls.Add(btnRemove);
+            settingsGroup.Controls.Add(ratioPanel);
+            settingsGroup.Controls.Add(accountGroup);
+            settingsGroup.Controls.Add(browseSoundButton);
             settingsGroup.Controls.Add(PopupCheck);
-            settingsGroup.Controls.Add(browseButton);
-            settingsGroup.Controls.Add(EmailCheck);
+            settingsGroup.Controls.Add(playSoundButton);
+            settingsGroup.Controls.Add(SoundCheck);
             settingsGroup.Font = new Font(ResourceDecryption.ResourceVault.ReadEncryptedString(4370), 8.25F, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
             settingsGroup.Location = new Point(12, 0);
             settingsGroup.Name = ResourceDecryption.ResourceVault.ReadEncryptedString(9388);
@@ -101,17 +101,17 @@ namespace ReminderBase
             settingsGroup.TabStop = false;
             settingsGroup.Text = ResourceDecryption.ResourceVault.ReadEncryptedString(9410);
             // 
-            // buttonPanel
+            // ratioPanel
             // 
-            buttonPanel.BorderStyle = BorderStyle.FixedSingle;
-            buttonPanel.Controls.Add(numericUpDownRangeRatio);
-            buttonPanel.Controls.Add(nextLabel);
-            buttonPanel.Controls.Add(lastLabel);
-            buttonPanel.Location = new Point(353, 6);
-            buttonPanel.Margin = new Padding(0);
-            buttonPanel.Name = ResourceDecryption.ResourceVault.ReadEncryptedString(9422);
-            buttonPanel.Size = new Size(377, 34);
-            buttonPanel.TabIndex = 15;
+            ratioPanel.BorderStyle = BorderStyle.FixedSingle;
+            ratioPanel.Controls.Add(numericUpDownRangeRatio);
+            ratioPanel.Controls.Add(nextLabel);
+            ratioPanel.Controls.Add(lastLabel);
+            ratioPanel.Location = new Point(353, 6);
+            ratioPanel.Margin = new Padding(0);
+            ratioPanel.Name = ResourceDecryption.ResourceVault.ReadEncryptedString(9422);
+            ratioPanel.Size = new Size(377, 34);
+            ratioPanel.TabIndex = 15;
             // 
             // numericUpDownRangeRatio
             // 
@@ -141,16 +141,16 @@ namespace ReminderBase
             lastLabel.TabIndex = 0;
             lastLabel.Text = ResourceDecryption.ResourceVault.ReadEncryptedString(9562);
             // 
-            // gridGroup
+            // accountGroup
             // 
-            gridGroup.Controls.Add(versionLabel);
-            gridGroup.Controls.Add(layoutPanel);
-            gridGroup.Location = new Point(6, 46);
-            gridGroup.Name = ResourceDecryption.ResourceVault.ReadEncryptedString(9590);
-            gridGroup.Size = new Size(718, 117);
-            gridGroup.TabIndex = 14;
-            gridGroup.TabStop = false;
-            gridGroup.Text = ResourceDecryption.ResourceVault.ReadEncryptedString(9612);
+            accountGroup.Controls.Add(versionLabel);
+            accountGroup.Controls.Add(layoutPanel);
+            accountGroup.Location = new Point(6, 46);
+            accountGroup.Name = ResourceDecryption.ResourceVault.ReadEncryptedString(9590);
+            accountGroup.Size = new Size(718, 117);
+            accountGroup.TabIndex = 14;
+            accountGroup.TabStop = false;
+            accountGroup.Text = ResourceDecryption.ResourceVault.ReadEncryptedString(9612);
             // 
             // versionLabel
             // 
@@ -187,9 +187,9 @@ namespace ReminderBase
             layoutPanel.Controls.Add(cellLabel, 5, 1);
             layoutPanel.Controls.Add(optionsPanel, 6, 0);
             layoutPanel.Controls.Add(secondCheckBox, 0, 2);
-            layoutPanel.Controls.Add(defaultCarrierCombo, 1, 2);
+            layoutPanel.Controls.Add(secondCarrierCombo, 1, 2);
             layoutPanel.Controls.Add(phoneTextBox, 2, 2);
-            layoutPanel.Controls.Add(confirmPasswordBox, 3, 2);
+            layoutPanel.Controls.Add(secondPasswordBox, 3, 2);
             layoutPanel.Controls.Add(emailTextBox, 4, 2);
             layoutPanel.Controls.Add(statusInfoLabel, 5, 2);
             layoutPanel.Dock = DockStyle.Fill;
@@ -322,7 +322,7 @@ namespace ReminderBase
             // 
             // optionsPanel
             // 
-            optionsPanel.Controls.Add(ThreadedSendCheck);
+            optionsPanel.Controls.Add(SendFailureCheck);
             optionsPanel.Controls.Add(helpLink);
             optionsPanel.Controls.Add(hintLabel);
             optionsPanel.Dock = DockStyle.Fill;
@@ -333,17 +333,17 @@ namespace ReminderBase
             optionsPanel.Size = new Size(178, 96);
             optionsPanel.TabIndex = 16;
             // 
-            // ThreadedSendCheck
+            // SendFailureCheck
             // 
-            ThreadedSendCheck.AutoSize = true;
-            ThreadedSendCheck.Checked = true;
-            ThreadedSendCheck.CheckState = CheckState.Checked;
-            ThreadedSendCheck.Location = new Point(6, 73);
-            ThreadedSendCheck.Name = ResourceDecryption.ResourceVault.ReadEncryptedString(10014);
-            ThreadedSendCheck.Size = new Size(158, 17);
-            ThreadedSendCheck.TabIndex = 19;
-            ThreadedSendCheck.Text = ResourceDecryption.ResourceVault.ReadEncryptedString(10066);
-            ThreadedSendCheck.UseVisualStyleBackColor = true;
+            SendFailureCheck.AutoSize = true;
+            SendFailureCheck.Checked = true;
+            SendFailureCheck.CheckState = CheckState.Checked;
+            SendFailureCheck.Location = new Point(6, 73);
+            SendFailureCheck.Name = ResourceDecryption.ResourceVault.ReadEncryptedString(10014);
+            SendFailureCheck.Size = new Size(158, 17);
+            SendFailureCheck.TabIndex = 19;
+            SendFailureCheck.Text = ResourceDecryption.ResourceVault.ReadEncryptedString(10066);
+            SendFailureCheck.UseVisualStyleBackColor = true;
             // 
             // helpLink
             // 
@@ -377,16 +377,16 @@ namespace ReminderBase
             secondCheckBox.TabIndex = 13;
             secondCheckBox.UseVisualStyleBackColor = true;
             // 
-            // defaultCarrierCombo
+            // secondCarrierCombo
             // 
-            defaultCarrierCombo.Anchor = AnchorStyles.None;
-            defaultCarrierCombo.DropDownStyle = ComboBoxStyle.DropDownList;
-            defaultCarrierCombo.FormattingEnabled = true;
-            defaultCarrierCombo.Items.AddRange(new object[] { ResourceDecryption.ResourceVault.ReadEncryptedString(5312), ResourceDecryption.ResourceVault.ReadEncryptedString(5232), ResourceDecryption.ResourceVault.ReadEncryptedString(5380) });
-            defaultCarrierCombo.Location = new Point(52, 69);
-            defaultCarrierCombo.Name = ResourceDecryption.ResourceVault.ReadEncryptedString(10252);
-            defaultCarrierCombo.Size = new Size(52, 21);
-            defaultCarrierCombo.TabIndex = 15;
+            secondCarrierCombo.Anchor = AnchorStyles.None;
+            secondCarrierCombo.DropDownStyle = ComboBoxStyle.DropDownList;
+            secondCarrierCombo.FormattingEnabled = true;
+            secondCarrierCombo.Items.AddRange(new object[] { ResourceDecryption.ResourceVault.ReadEncryptedString(5312), ResourceDecryption.ResourceVault.ReadEncryptedString(5232), ResourceDecryption.ResourceVault.ReadEncryptedString(5380) });
+            secondCarrierCombo.Location = new Point(52, 69);
+            secondCarrierCombo.Name = ResourceDecryption.ResourceVault.ReadEncryptedString(10252);
+            secondCarrierCombo.Size = new Size(52, 21);
+            secondCarrierCombo.TabIndex = 15;
             // 
             // phoneTextBox
             // 
@@ -397,14 +397,14 @@ namespace ReminderBase
             phoneTextBox.TabIndex = 15;
             phoneTextBox.TextChanged += RefreshFields;
             // 
-            // confirmPasswordBox
+            // secondPasswordBox
             // 
-            confirmPasswordBox.Anchor = AnchorStyles.None;
-            confirmPasswordBox.Location = new Point(223, 70);
-            confirmPasswordBox.Name = ResourceDecryption.ResourceVault.ReadEncryptedString(10294);
-            confirmPasswordBox.PasswordChar = '*';
-            confirmPasswordBox.Size = new Size(86, 20);
-            confirmPasswordBox.TabIndex = 15;
+            secondPasswordBox.Anchor = AnchorStyles.None;
+            secondPasswordBox.Location = new Point(223, 70);
+            secondPasswordBox.Name = ResourceDecryption.ResourceVault.ReadEncryptedString(10294);
+            secondPasswordBox.PasswordChar = '*';
+            secondPasswordBox.Size = new Size(86, 20);
+            secondPasswordBox.TabIndex = 15;
             // 
             // emailTextBox
             // 
@@ -425,15 +425,15 @@ namespace ReminderBase
             statusInfoLabel.TabIndex = 15;
             statusInfoLabel.Text = ResourceDecryption.ResourceVault.ReadEncryptedString(8014);
             // 
-            // btnRemove
+            // browseSoundButton
             // 
-            btnRemove.Location = new Point(269, 17);
-            btnRemove.Name = ResourceDecryption.ResourceVault.ReadEncryptedString(10346);
-            btnRemove.Size = new Size(81, 23);
-            btnRemove.TabIndex = 10;
-            btnRemove.Text = ResourceDecryption.ResourceVault.ReadEncryptedString(10378);
-            btnRemove.UseVisualStyleBackColor = true;
-            btnRemove.Click += BrowseSoundFile;
+            browseSoundButton.Location = new Point(269, 17);
+            browseSoundButton.Name = ResourceDecryption.ResourceVault.ReadEncryptedString(10346);
+            browseSoundButton.Size = new Size(81, 23);
+            browseSoundButton.TabIndex = 10;
+            browseSoundButton.Text = ResourceDecryption.ResourceVault.ReadEncryptedString(10378);
+            browseSoundButton.UseVisualStyleBackColor = true;
+            browseSoundButton.Click += BrowseSoundFile;
             // 
             // PopupCheck
             // 
@@ -446,27 +446,27 @@ namespace ReminderBase
             PopupCheck.Text = ResourceDecryption.ResourceVault.ReadEncryptedString(10428);
             PopupCheck.UseVisualStyleBackColor = true;
             // 
-            // browseButton
+            // playSoundButton
             // 
-            browseButton.Location = new Point(180, 17);
-            browseButton.Name = ResourceDecryption.ResourceVault.ReadEncryptedString(10440);
-            browseButton.Size = new Size(84, 23);
-            browseButton.TabIndex = 1;
-            browseButton.Text = ResourceDecryption.ResourceVault.ReadEncryptedString(10472);
-            browseButton.UseVisualStyleBackColor = true;
-            browseButton.Click += PlayReminderSound;
+            playSoundButton.Location = new Point(180, 17);
+            playSoundButton.Name = ResourceDecryption.ResourceVault.ReadEncryptedString(10440);
+            playSoundButton.Size = new Size(84, 23);
+            playSoundButton.TabIndex = 1;
+            playSoundButton.Text = ResourceDecryption.ResourceVault.ReadEncryptedString(10472);
+            playSoundButton.UseVisualStyleBackColor = true;
+            playSoundButton.Click += PlayReminderSound;
             // 
-            // EmailCheck
+            // SoundCheck
             // 
-            EmailCheck.AutoSize = true;
-            EmailCheck.Checked = true;
-            EmailCheck.CheckState = CheckState.Checked;
-            EmailCheck.Location = new Point(102, 20);
-            EmailCheck.Name = ResourceDecryption.ResourceVault.ReadEncryptedString(10484);
-            EmailCheck.Size = new Size(74, 17);
-            EmailCheck.TabIndex = 13;
-            EmailCheck.Text = ResourceDecryption.ResourceVault.ReadEncryptedString(10522);
-            EmailCheck.UseVisualStyleBackColor = true;
+            SoundCheck.AutoSize = true;
+            SoundCheck.Checked = true;
+            SoundCheck.CheckState = CheckState.Checked;
+            SoundCheck.Location = new Point(102, 20);
+            SoundCheck.Name = ResourceDecryption.ResourceVault.ReadEncryptedString(10484);
+            SoundCheck.Size = new Size(74, 17);
+            SoundCheck.TabIndex = 13;
+            SoundCheck.Text = ResourceDecryption.ResourceVault.ReadEncryptedString(10522);
+            SoundCheck.UseVisualStyleBackColor = true;
             // 
             // intervalLabel
             // 
@@ -477,28 +477,28 @@ namespace ReminderBase
             intervalLabel.TabIndex = 10;
             intervalLabel.Text = ResourceDecryption.ResourceVault.ReadEncryptedString(10552);
             // 
-            // amountUpDown
+            // intervalUpDown
             // 
-            amountUpDown.DecimalPlaces = 1;
-            amountUpDown.Increment = new decimal(new int[] { 5, 0, 0, 0 });
-            amountUpDown.Location = new Point(817, 189);
-            amountUpDown.Maximum = new decimal(new int[] { 300, 0, 0, 0 });
-            amountUpDown.Minimum = new decimal(new int[] { 1, 0, 0, 65536 });
-            amountUpDown.Name = ResourceDecryption.ResourceVault.ReadEncryptedString(10568);
-            amountUpDown.Size = new Size(42, 20);
-            amountUpDown.TabIndex = 9;
-            amountUpDown.Value = new decimal(new int[] { 1, 0, 0, 0 });
+            intervalUpDown.DecimalPlaces = 1;
+            intervalUpDown.Increment = new decimal(new int[] { 5, 0, 0, 0 });
+            intervalUpDown.Location = new Point(817, 189);
+            intervalUpDown.Maximum = new decimal(new int[] { 300, 0, 0, 0 });
+            intervalUpDown.Minimum = new decimal(new int[] { 1, 0, 0, 65536 });
+            intervalUpDown.Name = ResourceDecryption.ResourceVault.ReadEncryptedString(10568);
+            intervalUpDown.Size = new Size(42, 20);
+            intervalUpDown.TabIndex = 9;
+            intervalUpDown.Value = new decimal(new int[] { 1, 0, 0, 0 });
             // 
-            // applyCheckBox
+            // autoRefreshCheckBox
             // 
-            applyCheckBox.AutoSize = true;
-            applyCheckBox.Location = new Point(741, 191);
-            applyCheckBox.Name = ResourceDecryption.ResourceVault.ReadEncryptedString(10606);
-            applyCheckBox.Size = new Size(74, 17);
-            applyCheckBox.TabIndex = 8;
-            applyCheckBox.Text = ResourceDecryption.ResourceVault.ReadEncryptedString(10648);
-            applyCheckBox.UseVisualStyleBackColor = true;
-            applyCheckBox.CheckedChanged += UpdateControlStates;
+            autoRefreshCheckBox.AutoSize = true;
+            autoRefreshCheckBox.Location = new Point(741, 191);
+            autoRefreshCheckBox.Name = ResourceDecryption.ResourceVault.ReadEncryptedString(10606);
+            autoRefreshCheckBox.Size = new Size(74, 17);
+            autoRefreshCheckBox.TabIndex = 8;
+            autoRefreshCheckBox.Text = ResourceDecryption.ResourceVault.ReadEncryptedString(10648);
+            autoRefreshCheckBox.UseVisualStyleBackColor = true;
+            autoRefreshCheckBox.CheckedChanged += UpdateControlStates;
             // 
             // refreshButton
             // 
@@ -528,9 +528,9 @@ namespace ReminderBase
             label6.TabIndex = 10;
             label6.Text = ResourceDecryption.ResourceVault.ReadEncryptedString(10902);
             // 
-            // checkTimer2
+            // refreshTimer
             // 
-            checkTimer2.Tick += OnCheckTimer2Tick;
+            refreshTimer.Tick += OnRefreshTimerTick;
             // 
             // fileDialog
             // 
@@ -559,25 +559,25 @@ namespace ReminderBase
             alertCheckBox.UseVisualStyleBackColor = true;
             alertCheckBox.CheckedChanged += UpdateControlStates;
             // 
-            // okButton
+            // moveUpButton
             // 
-            okButton.Location = new Point(600, 175);
-            okButton.Name = ResourceDecryption.ResourceVault.ReadEncryptedString(11244);
-            okButton.Size = new Size(59, 21);
-            okButton.TabIndex = 16;
-            okButton.Text = ResourceDecryption.ResourceVault.ReadEncryptedString(11264);
-            okButton.UseVisualStyleBackColor = true;
-            okButton.Click += MoveSelectedRowUp;
+            moveUpButton.Location = new Point(600, 175);
+            moveUpButton.Name = ResourceDecryption.ResourceVault.ReadEncryptedString(11244);
+            moveUpButton.Size = new Size(59, 21);
+            moveUpButton.TabIndex = 16;
+            moveUpButton.Text = ResourceDecryption.ResourceVault.ReadEncryptedString(11264);
+            moveUpButton.UseVisualStyleBackColor = true;
+            moveUpButton.Click += MoveSelectedRowUp;
             // 
-            // playButton
+            // moveDownButton
             // 
-            playButton.Location = new Point(666, 187);
-            playButton.Name = ResourceDecryption.ResourceVault.ReadEncryptedString(11272);
-            playButton.Size = new Size(61, 21);
-            playButton.TabIndex = 16;
-            playButton.Text = ResourceDecryption.ResourceVault.ReadEncryptedString(11296);
-            playButton.UseVisualStyleBackColor = true;
-            playButton.Click += MoveSelectedRowDown;
+            moveDownButton.Location = new Point(666, 187);
+            moveDownButton.Name = ResourceDecryption.ResourceVault.ReadEncryptedString(11272);
+            moveDownButton.Size = new Size(61, 21);
+            moveDownButton.TabIndex = 16;
+            moveDownButton.Text = ResourceDecryption.ResourceVault.ReadEncryptedString(11296);
+            moveDownButton.UseVisualStyleBackColor = true;
+            moveDownButton.Click += MoveSelectedRowDown;
             // 
             // notifyIcon1
             // 
@@ -657,54 +657,54 @@ namespace ReminderBase
             ratioLabel.TabIndex = 19;
             ratioLabel.Text = ResourceDecryption.ResourceVault.ReadEncryptedString(9374);
             // 
-            // blinkTimer
+            // clockTimer
             // 
-            blinkTimer.Interval = 1000;
-            blinkTimer.Tick += OnCheckTimerTick;
+            clockTimer.Interval = 1000;
+            clockTimer.Tick += OnClockTimerTick;
             // 
-            // closeButton
+            // showMessagesButton
             // 
-            closeButton.Location = new Point(962, 162);
-            closeButton.Name = ResourceDecryption.ResourceVault.ReadEncryptedString(11582);
-            closeButton.Size = new Size(75, 23);
-            closeButton.TabIndex = 22;
-            closeButton.Text = ResourceDecryption.ResourceVault.ReadEncryptedString(11628);
-            closeButton.UseVisualStyleBackColor = true;
-            closeButton.Click += ShowMessageForm;
+            showMessagesButton.Location = new Point(962, 162);
+            showMessagesButton.Name = ResourceDecryption.ResourceVault.ReadEncryptedString(11582);
+            showMessagesButton.Size = new Size(75, 23);
+            showMessagesButton.TabIndex = 22;
+            showMessagesButton.Text = ResourceDecryption.ResourceVault.ReadEncryptedString(11628);
+            showMessagesButton.UseVisualStyleBackColor = true;
+            showMessagesButton.Click += ShowMessageForm;
             // 
-            // exitButton
+            // moreRemindersButton
             // 
-            exitButton.Location = new Point(948, 190);
-            exitButton.Name = ResourceDecryption.ResourceVault.ReadEncryptedString(11642);
-            exitButton.Size = new Size(97, 23);
-            exitButton.TabIndex = 23;
-            exitButton.Text = ResourceDecryption.ResourceVault.ReadEncryptedString(7706);
-            exitButton.UseVisualStyleBackColor = true;
-            exitButton.Click += OpenMoreReminders;
+            moreRemindersButton.Location = new Point(948, 190);
+            moreRemindersButton.Name = ResourceDecryption.ResourceVault.ReadEncryptedString(11642);
+            moreRemindersButton.Size = new Size(97, 23);
+            moreRemindersButton.TabIndex = 23;
+            moreRemindersButton.Text = ResourceDecryption.ResourceVault.ReadEncryptedString(7706);
+            moreRemindersButton.UseVisualStyleBackColor = true;
+            moreRemindersButton.Click += OpenMoreReminders;
             // 
-            // checkTimer
+            // clocksTimer
             // 
-            checkTimer.Enabled = true;
-            checkTimer.Tick += CheckReminders;
+            clocksTimer.Enabled = true;
+            clocksTimer.Tick += CheckReminders;
             // 
             // FormReminderBase
             // 
             AcceptButton = refreshButton;
             AutoScaleMode = AutoScaleMode.None;
             ClientSize = new Size(1046, 520);
-            Controls.Add(exitButton);
-            Controls.Add(closeButton);
+            Controls.Add(moreRemindersButton);
+            Controls.Add(showMessagesButton);
             Controls.Add(panelClock);
-            Controls.Add(playButton);
+            Controls.Add(moveDownButton);
             Controls.Add(noticeLabel);
-            Controls.Add(okButton);
+            Controls.Add(moveUpButton);
             Controls.Add(titleLabel);
             Controls.Add(refreshButton);
             Controls.Add(label6);
             Controls.Add(intervalLabel);
-            Controls.Add(amountUpDown);
+            Controls.Add(intervalUpDown);
             Controls.Add(alertCheckBox);
-            Controls.Add(applyCheckBox);
+            Controls.Add(autoRefreshCheckBox);
             Controls.Add(settingsGroup);
             KeyPreview = true;
             Name = ResourceDecryption.ResourceVault.ReadEncryptedString(11692);
@@ -714,16 +714,16 @@ namespace ReminderBase
             Resize += OnResize;
             settingsGroup.ResumeLayout(false);
             settingsGroup.PerformLayout();
-            buttonPanel.ResumeLayout(false);
-            buttonPanel.PerformLayout();
+            ratioPanel.ResumeLayout(false);
+            ratioPanel.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)numericUpDownRangeRatio).EndInit();
-            gridGroup.ResumeLayout(false);
-            gridGroup.PerformLayout();
+            accountGroup.ResumeLayout(false);
+            accountGroup.PerformLayout();
             layoutPanel.ResumeLayout(false);
             layoutPanel.PerformLayout();
             optionsPanel.ResumeLayout(false);
             optionsPanel.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)amountUpDown).EndInit();
+            ((System.ComponentModel.ISupportInitialize)intervalUpDown).EndInit();
             panelClock.ResumeLayout(false);
             panelClock.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)minuteInput).EndInit();

@@ -12,33 +12,33 @@ namespace ReminderBase
     public partial class FormReminderBase : Form
     {
         /// <summary>
-        /// When applyCheckBox is checked the related controls are locked and unchecked, and
-        /// checkTimer2 runs with the interval taken in seconds from amountUpDown.
+        /// When autoRefreshCheckBox is checked the related controls are locked and unchecked, and
+        /// refreshTimer runs with the interval taken in seconds from intervalUpDown.
         /// </summary>
         private void UpdateControlStates(object e, EventArgs m)
         {
-            ThreadedSendCheck.Enabled = !applyCheckBox.Checked;
-            alertCheckBox.Enabled = !applyCheckBox.Checked;
-            if (applyCheckBox.Checked)
+            SendFailureCheck.Enabled = !autoRefreshCheckBox.Checked;
+            alertCheckBox.Enabled = !autoRefreshCheckBox.Checked;
+            if (autoRefreshCheckBox.Checked)
             {
-                ThreadedSendCheck.Checked = false;
+                SendFailureCheck.Checked = false;
                 alertCheckBox.Checked = false;
                 refreshButton.Enabled = false;
-                okButton.Enabled = false;
-                playButton.Enabled = false;
+                moveUpButton.Enabled = false;
+                moveDownButton.Enabled = false;
             }
             else
             {
-                ThreadedSendCheck.Checked = true;
+                SendFailureCheck.Checked = true;
                 alertCheckBox.Checked = true;
                 refreshButton.Enabled = true;
-                okButton.Enabled = true;
-                playButton.Enabled = true;
+                moveUpButton.Enabled = true;
+                moveDownButton.Enabled = true;
             }
-            // The interval is in milliseconds; for example, 5 in amountUpDown gives 5000.
-            checkTimer2.Interval = (int)(amountUpDown.Value * 1000);
-            amountUpDown.Enabled = !applyCheckBox.Checked;
-            checkTimer2.Enabled = applyCheckBox.Checked;
+            // The interval is in milliseconds; for example, 5 in intervalUpDown gives 5000.
+            refreshTimer.Interval = (int)(intervalUpDown.Value * 1000);
+            intervalUpDown.Enabled = !autoRefreshCheckBox.Checked;
+            refreshTimer.Enabled = autoRefreshCheckBox.Checked;
         }
 
         private void PlayReminderSound(object e, EventArgs m)
@@ -152,14 +152,14 @@ namespace ReminderBase
             {
                 return;
             }
-            if (!hideToTray)
+            if (!rememberMinOption)
             {
-                FormMinOption fm = new FormMinOption(isInitialized);
+                FormMinOption fm = new FormMinOption(minimizeOnly);
                 fm.ShowDialog();
-                hideToTray = fm.HideToTray;
-                isInitialized = fm.MinimizeOnly;
+                rememberMinOption = fm.RememberMinOption();
+                minimizeOnly = fm.MinChooseNormal();
             }
-            if (isInitialized)
+            if (minimizeOnly)
             {
                 return;
             }
@@ -190,11 +190,11 @@ namespace ReminderBase
         /// Fires the single clock reminder once per matching minute: panelClock.Tag serves as the
         /// already-sent flag and is cleared once the minute no longer matches.
         /// </summary>
-        private void OnCheckTimerTick(object e, EventArgs m)
+        private void OnClockTimerTick(object e, EventArgs m)
         {
             // The blink timer is stopped during the check and restarted afterwards, so a tick
             // cannot re-enter while SendReminder runs.
-            blinkTimer.Enabled = false;
+            clockTimer.Enabled = false;
             int hour = (int)hourInput.Value;
             int minute = (int)minuteInput.Value;
             var t = DateTime.Now;
@@ -213,7 +213,7 @@ namespace ReminderBase
             {
                 panelClock.Tag = null;
             }
-            blinkTimer.Enabled = true;
+            clockTimer.Enabled = true;
         }
 
         /// <summary>
@@ -225,11 +225,11 @@ namespace ReminderBase
             if (alarmCheckBox.Checked)
             {
                 panelClock.Tag = null;
-                blinkTimer.Enabled = true;
+                clockTimer.Enabled = true;
             }
             else
             {
-                blinkTimer.Enabled = false;
+                clockTimer.Enabled = false;
             }
         }
 
@@ -268,7 +268,7 @@ namespace ReminderBase
         {
             // The timer is stopped while the list is scanned, so a slow SendReminder cannot let
             // ticks overlap, and restarted at the end.
-            checkTimer.Enabled = false;
+            clocksTimer.Enabled = false;
             foreach (var v in clocks)
             {
                 if (!v.enabled)
@@ -325,7 +325,7 @@ namespace ReminderBase
 
                 SendReminder(v.remark + " " + v.perwhat + v.freq + " " + v.hour + ":" + v.minute + ResourceVault.ReadEncryptedString(9380));
             }
-            checkTimer.Enabled = true;
+            clocksTimer.Enabled = true;
         }
 
         protected override void Dispose(bool disposing)

@@ -85,9 +85,9 @@ namespace ReminderBase
 
         private void RefreshMarketData()
         {
-            decimal amount = amountUpDown.Value;
+            decimal amount = intervalUpDown.Value;
             // With the box unchecked, the amount passed to the update is always zero.
-            if (!applyCheckBox.Checked)
+            if (!autoRefreshCheckBox.Checked)
             {
                 amount = 0.0M;
             }

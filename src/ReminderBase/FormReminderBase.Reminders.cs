@@ -81,7 +81,7 @@ namespace ReminderBase
                 messageForm.Show();
                 Application.DoEvents();
             }
-            if (EmailCheck.Checked)
+            if (SoundCheck.Checked)
             {
                 PlayReminderSound(null, null);
             }
@@ -166,7 +166,7 @@ namespace ReminderBase
                 {
                     Application.DoEvents();
                 }
-                if (!MailSent && ThreadedSendCheck.Checked)
+                if (!MailSent && SendFailureCheck.Checked)
                 {
                     MessageBox.Show(msg, ResourceVault.ReadEncryptedString(8810) + cell.Text.Trim() + ResourceVault.ReadEncryptedString(8824));
                     ShowCellHelp(null, null);

@@ -19,10 +19,10 @@ namespace ReminderBase
         protected void LayoutWithoutPanelWarningInterval()
         {
             int gap = 30;
-            buttonPanel.Visible = false;
-            EmailCheck.Location = new Point(EmailCheck.Location.X + gap, EmailCheck.Location.Y);
-            browseButton.Location = new Point(browseButton.Location.X + gap * 2, browseButton.Location.Y);
-            btnRemove.Location = new Point(btnRemove.Location.X + gap * 3, btnRemove.Location.Y);
+            ratioPanel.Visible = false;
+            SoundCheck.Location = new Point(SoundCheck.Location.X + gap, SoundCheck.Location.Y);
+            playSoundButton.Location = new Point(playSoundButton.Location.X + gap * 2, playSoundButton.Location.Y);
+            browseSoundButton.Location = new Point(browseSoundButton.Location.X + gap * 3, browseSoundButton.Location.Y);
         }
 
         private void LoadSettings()
@@ -41,20 +41,20 @@ namespace ReminderBase
                 while (strLine.IndexOf('#') == 0 || strLine == ResourceVault.ReadEncryptedString(8972))
                     strLine = Convert.ToString(objReader.ReadLine());
                 String[] x = strLine.Split(',');
-                retryDelay = Convert.ToInt32(x[0]);
+                savedWidth = Convert.ToInt32(x[0]);
                 savedHeight = Convert.ToInt32(x[1]);
-                this.Size = new Size(retryDelay, savedHeight);
+                this.Size = new Size(savedWidth, savedHeight);
 
                 strLine = Convert.ToString(objReader.ReadLine());
                 x = strLine.Split(',');
                 PopupCheck.Checked = Convert.ToBoolean(x[0]);
-                EmailCheck.Checked = Convert.ToBoolean(x[1]);
+                SoundCheck.Checked = Convert.ToBoolean(x[1]);
                 numericUpDownRangeRatio.Value = Convert.ToDecimal(x[2], CultureInfo.InvariantCulture);
 
                 strLine = Convert.ToString(objReader.ReadLine());
                 x = strLine.Split(',');
-                isInitialized = Convert.ToBoolean(x[1]);
-                hideToTray = Convert.ToBoolean(x[0]);
+                minimizeOnly = Convert.ToBoolean(x[1]);
+                rememberMinOption = Convert.ToBoolean(x[0]);
 
                 strLine = Convert.ToString(objReader.ReadLine());
                 x = strLine.Split(',');
@@ -100,7 +100,7 @@ namespace ReminderBase
                 }
 
                 strLine = Convert.ToString(objReader.ReadLine());
-                amountUpDown.Value = Convert.ToDecimal(strLine);
+                intervalUpDown.Value = Convert.ToDecimal(strLine);
                 strLine = Convert.ToString(objReader.ReadLine());
                 ShowAgreement = Convert.ToBoolean(strLine);
 
@@ -173,11 +173,11 @@ namespace ReminderBase
                 strItems = szc.Width + "," + szc.Height;
             }
             else
-                strItems = retryDelay + "," + savedHeight;
+                strItems = savedWidth + "," + savedHeight;
             sw.WriteLine(strItems);
 
-            sw.WriteLine(PopupCheck.Checked + "," + EmailCheck.Checked + "," + numericUpDownRangeRatio.Value.ToString(CultureInfo.InvariantCulture) + ",");
-            sw.WriteLine(hideToTray + "," + isInitialized + ",");
+            sw.WriteLine(PopupCheck.Checked + "," + SoundCheck.Checked + "," + numericUpDownRangeRatio.Value.ToString(CultureInfo.InvariantCulture) + ",");
+            sw.WriteLine(rememberMinOption + "," + minimizeOnly + ",");
             sw.WriteLine(alarmCheckBox.Checked + "," + hourInput.Value + "," + minuteInput.Value + "," + remarkBox.Text + ",");
             sw.WriteLine(ResourceVault.ReadEncryptedString(9070));
 
@@ -206,7 +206,7 @@ namespace ReminderBase
                 sw.WriteLine(ck.Checked + "," + tbCA.Text + "," + tbCell.Text.Trim() + "," + s + "," + tbRemark.Text.Trim());
             }
 
-            sw.WriteLine(amountUpDown.Value);
+            sw.WriteLine(intervalUpDown.Value);
             sw.WriteLine(ShowAgreement.ToString());
 
             foreach (DataGridViewRow row in DataGrid.Rows)
@@ -228,13 +228,13 @@ namespace ReminderBase
             formCellHelp.Activate();
         }
 
-        private void OnCheckTimer2Tick(object sender, EventArgs e)
+        private void OnRefreshTimerTick(object sender, EventArgs e)
         {
-            checkTimer2.Enabled = false;
-            if (applyCheckBox.Checked)
+            refreshTimer.Enabled = false;
+            if (autoRefreshCheckBox.Checked)
             {
                 OnRefreshClick(null, null);
-                checkTimer2.Enabled = true;
+                refreshTimer.Enabled = true;
             }
         }
     }

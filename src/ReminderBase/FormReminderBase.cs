@@ -41,10 +41,10 @@ namespace ReminderBase
         FormMsg messageForm = new FormMsg();
 
 
-        int retryDelay;
+        int savedWidth;
         int savedHeight;
-        bool hideToTray = false;
-        bool isInitialized = true;
+        bool rememberMinOption = false;
+        bool minimizeOnly = true;
 
         protected System.Drawing.Icon ico;
 
@@ -53,20 +53,20 @@ namespace ReminderBase
         private System.ComponentModel.IContainer components;
         private GroupBox settingsGroup;
         private CheckBox PopupCheck;
-        private CheckBox EmailCheck;
-        private Button browseButton;
-        private Button btnRemove;
+        private CheckBox SoundCheck;
+        private Button playSoundButton;
+        private Button browseSoundButton;
         private Label intervalLabel;
-        private NumericUpDown amountUpDown;
-        private CheckBox applyCheckBox;
+        private NumericUpDown intervalUpDown;
+        private CheckBox autoRefreshCheckBox;
         private Button refreshButton;
         private Label noticeLabel;
         private Label hintLabel;
-        private Timer checkTimer2;
+        private Timer refreshTimer;
         private OpenFileDialog fileDialog;
         private Label titleLabel;
         private LinkLabel helpLink;
-        private GroupBox gridGroup;
+        private GroupBox accountGroup;
         private TableLayoutPanel layoutPanel;
         private Label priceLabel;
         private Label thresholdLabel;
@@ -81,19 +81,19 @@ namespace ReminderBase
         private Label detailLabel;
         private Label cellLabel;
         private Panel optionsPanel;
-        private CheckBox ThreadedSendCheck;
+        private CheckBox SendFailureCheck;
         private CheckBox secondCheckBox;
-        private ComboBox defaultCarrierCombo;
+        private ComboBox secondCarrierCombo;
         private TextBox phoneTextBox;
-        private TextBox confirmPasswordBox;
+        private TextBox secondPasswordBox;
         private TextBox emailTextBox;
         private Label statusInfoLabel;
         private CheckBox alertCheckBox;
         private Label versionLabel;
-        private Button okButton;
-        private Button playButton;
+        private Button moveUpButton;
+        private Button moveDownButton;
         protected Label label6;
-        private Panel buttonPanel;
+        private Panel ratioPanel;
         private Label nextLabel;
         private Label lastLabel;
         protected NotifyIcon notifyIcon1;
@@ -103,12 +103,12 @@ namespace ReminderBase
         private NumericUpDown minuteInput;
         private NumericUpDown hourInput;
         private Label ratioLabel;
-        private Timer blinkTimer;
-        private Button closeButton;
+        private Timer clockTimer;
+        private Button showMessagesButton;
         protected Panel panelClock;
         public NumericUpDown numericUpDownRangeRatio;
-        private Button exitButton;
-        private Timer checkTimer;
+        private Button moreRemindersButton;
+        private Timer clocksTimer;
 
         public FormReminderBase()
         {
@@ -120,11 +120,11 @@ namespace ReminderBase
             CarrierChecks.Add(reminderCheckBox);
             CarrierChecks.Add(secondCheckBox);
             cbCarriers.Add(carrierCombo);
-            cbCarriers.Add(defaultCarrierCombo);
+            cbCarriers.Add(secondCarrierCombo);
             tbCells.Add(cellTextBox);
             tbCells.Add(phoneTextBox);
             tbPasswds.Add(passwordBox);
-            tbPasswds.Add(confirmPasswordBox);
+            tbPasswds.Add(secondPasswordBox);
             rowRemarkBoxes.Add(pathTextBox);
             rowRemarkBoxes.Add(emailTextBox);
             StatusLabels.Add(cellLabel);
