@@ -13,7 +13,7 @@ namespace ReminderBase
         #region Class Variables
         protected DataGridView DataGrid;
         protected Dictionary<string, Dictionary<string, string>> ResultCache;
-        private bool bException = false;
+        private bool bypassProxy = false;
         #endregion
 
         #region Class Constructor
@@ -52,11 +52,11 @@ namespace ReminderBase
                 webclient.DownloadString(url);
                 // The flag is true only when a direct download with the proxy disabled succeeded.
                 // The download helpers then bypass the proxy too.
-                bException = true;
+                bypassProxy = true;
              }
              catch
              {
-                    bException = false;
+                    bypassProxy = false;
              }            
         }
 
@@ -140,7 +140,7 @@ namespace ReminderBase
         protected string DownloadString(string url, Encoding code)
         {
             WebClient webclient;
-            if (!bException)
+            if (!bypassProxy)
             {
                 webclient = new WebClient();
             }
@@ -206,7 +206,7 @@ namespace ReminderBase
             }
             // Uses the same proxy rule as the two-argument overload. Headers are added before the
             // request, and a duplicate key throws from Headers.Add.
-            if (bException) webclient.Proxy = null;
+            if (bypassProxy) webclient.Proxy = null;
             using (webclient) return webclient.DownloadString(url);
         }
 
