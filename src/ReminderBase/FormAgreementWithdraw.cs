@@ -14,7 +14,7 @@ namespace ReminderBase
         private CheckBox checkBoxAgree;
 
         private Button buttonOK;
-        private Button buttonCancer;
+        private Button buttonCancel;
         private Label labelLicensingNoTitle;
         private Label labelLicensingNo;
         /// <summary>
@@ -44,7 +44,7 @@ namespace ReminderBase
         /// <summary>
         /// 是否同意免责声明
         /// </summary>
-        private void buttonGreeClick(object sender, EventArgs e)
+        private void buttonAgreeClick(object sender, EventArgs e)
         {
             // The flag must be set before Close, because Close raises FormClosing, which reads it
             // to decide whether to warn.
@@ -53,7 +53,7 @@ namespace ReminderBase
 
         }
 
-        private void buttonDisgreeClick(object sender, EventArgs e)
+        private void buttonDisagreeClick(object sender, EventArgs e)
         {
             this.agree = false;
             this.Close();
@@ -121,7 +121,7 @@ namespace ReminderBase
         {
             this.checkBoxAgree = new System.Windows.Forms.CheckBox();
             this.buttonOK = new System.Windows.Forms.Button();
-            this.buttonCancer = new System.Windows.Forms.Button();
+            this.buttonCancel = new System.Windows.Forms.Button();
             this.labelLicensingNoTitle = new System.Windows.Forms.Label();
             this.labelLicensingNo = new System.Windows.Forms.Label();
             this.checkBoxNotShowAgain = new System.Windows.Forms.CheckBox();
@@ -147,17 +147,17 @@ namespace ReminderBase
             this.buttonOK.Text = "原 则 同 意";
             this.buttonOK.UseVisualStyleBackColor = true;
             this.buttonOK.Enabled = false;
-            this.buttonOK.Click += new System.EventHandler(this.buttonGreeClick);
+            this.buttonOK.Click += new System.EventHandler(this.buttonAgreeClick);
             //
-            // buttonCancer
+            // buttonCancel
             //
-            this.buttonCancer.Location = new System.Drawing.Point(380, 164);
-            this.buttonCancer.Name = "buttonCancer";
-            this.buttonCancer.Size = new System.Drawing.Size(75, 32);
-            this.buttonCancer.TabIndex = 16;
-            this.buttonCancer.Text = "很 不 同 意";
-            this.buttonCancer.UseVisualStyleBackColor = true;
-            this.buttonCancer.Click += new System.EventHandler(this.buttonDisgreeClick);
+            this.buttonCancel.Location = new System.Drawing.Point(380, 164);
+            this.buttonCancel.Name = "buttonCancel";
+            this.buttonCancel.Size = new System.Drawing.Size(75, 32);
+            this.buttonCancel.TabIndex = 16;
+            this.buttonCancel.Text = "很 不 同 意";
+            this.buttonCancel.UseVisualStyleBackColor = true;
+            this.buttonCancel.Click += new System.EventHandler(this.buttonDisagreeClick);
             //
             // labelLicensingNoTitle
             //
@@ -200,13 +200,13 @@ namespace ReminderBase
             //
             // FormAgreementWithdraw
             //
-            this.AcceptButton = this.buttonCancer;
+            this.AcceptButton = this.buttonCancel;
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(681, 234);
             this.Controls.Add(this.checkBoxNotShowAgain);
             this.Controls.Add(this.labelLicensingNo);
             this.Controls.Add(this.labelLicensingNoTitle);
-            this.Controls.Add(this.buttonCancer);
+            this.Controls.Add(this.buttonCancel);
             this.Controls.Add(this.buttonOK);
             this.Controls.Add(this.checkBoxAgree);
             this.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

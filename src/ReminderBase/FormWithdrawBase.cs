@@ -172,7 +172,7 @@ namespace ReminderBase
             return false;
         }
 
-        private void SetZhididMode(DataGridViewRow e, WithdrawMode mode)
+        private void SetWithdrawMode(DataGridViewRow e, WithdrawMode mode)
         {
             e.Cells[ColumnNewPrice].Tag = mode;
             // With ratio 0 the line is the top itself, so only a break is coloured green;
@@ -239,14 +239,14 @@ namespace ReminderBase
             if (row.Cells[ColumnNewPrice].Tag == null)
             {
                 if (decimal.Parse(row.Cells[ColumnWdRatio].Value.ToString()) == 0.0m)
-                    SetZhididMode(row, WithdrawMode.Overlapping);
+                    SetWithdrawMode(row, WithdrawMode.Overlapping);
                 else
-                    SetZhididMode(row, WithdrawMode.General);
+                    SetWithdrawMode(row, WithdrawMode.General);
             }
             // The mode kept in the new-price cell's Tag is what stops the same message repeating
             // on every refresh; a message is only produced when the price moves into a different
             // band.
-            WithdrawMode zhiDiedMode = (WithdrawMode)row.Cells[ColumnNewPrice].Tag;
+            WithdrawMode withdrawMode = (WithdrawMode)row.Cells[ColumnNewPrice].Tag;
             // Band half-width around the pullback line as a fraction: 2 means the band runs from
             // 0.98 to 1.02 times the line.
             decimal rate = numericUpDownRangeRatio.Value * 0.01m;
@@ -254,31 +254,31 @@ namespace ReminderBase
             decimal lowerPrice = (1 - rate) * wdPrice;
             // From General, going under the lower band edge counts as a break; touching or dipping
             // below the line without leaving the band counts as overlapping.
-            if (zhiDiedMode == WithdrawMode.General)
+            if (withdrawMode == WithdrawMode.General)
             {
                 if (newPrice < lowerPrice)
                 {
                     msg = ResourceVault.ReadEncryptedString(11870);
                     if (rate > 0.0m)
                         msg += ResourceVault.ReadEncryptedString(552);
-                    SetZhididMode(row, WithdrawMode.BreakDown);
+                    SetWithdrawMode(row, WithdrawMode.BreakDown);
                 }
                 else if (newPrice == wdPrice)
                 {
                     msg = ResourceVault.ReadEncryptedString(11888);
-                    SetZhididMode(row, WithdrawMode.Overlapping);
+                    SetWithdrawMode(row, WithdrawMode.Overlapping);
                 }
                 else if (newPrice < wdPrice)
                 {
                     msg = ResourceVault.ReadEncryptedString(11906);
-                    SetZhididMode(row, WithdrawMode.Overlapping);
+                    SetWithdrawMode(row, WithdrawMode.Overlapping);
                 }
             }
-            else if (zhiDiedMode == WithdrawMode.Overlapping)
+            else if (withdrawMode == WithdrawMode.Overlapping)
             {
                 if (newPrice > upperPrice)
                 {
-                    SetZhididMode(row, WithdrawMode.General);
+                    SetWithdrawMode(row, WithdrawMode.General);
                     msg = ResourceVault.ReadEncryptedString(11924);
                 }
                 else if (newPrice < lowerPrice)
@@ -286,25 +286,25 @@ namespace ReminderBase
                     msg = ResourceVault.ReadEncryptedString(11870);
                     if (rate > 0.0m)
                         msg += ResourceVault.ReadEncryptedString(552);
-                    SetZhididMode(row, WithdrawMode.BreakDown);
+                    SetWithdrawMode(row, WithdrawMode.BreakDown);
                 }
             }
             else
             {
                 if (newPrice > upperPrice)
                 {
-                    SetZhididMode(row, WithdrawMode.General);
+                    SetWithdrawMode(row, WithdrawMode.General);
                     msg = ResourceVault.ReadEncryptedString(11924);
                 }
                 else if (newPrice == wdPrice)
                 {
                     msg = ResourceVault.ReadEncryptedString(11888);
-                    SetZhididMode(row, WithdrawMode.Overlapping);
+                    SetWithdrawMode(row, WithdrawMode.Overlapping);
                 }
                 else if (newPrice > wdPrice)
                 {
                     msg = ResourceVault.ReadEncryptedString(11924);
-                    SetZhididMode(row, WithdrawMode.Overlapping);
+                    SetWithdrawMode(row, WithdrawMode.Overlapping);
                 }
             }
             return msg;

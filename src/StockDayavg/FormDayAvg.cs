@@ -15,8 +15,8 @@ namespace StockDayavg
         private System.Windows.Forms.DataGridView gridDayAvg;
         private System.Windows.Forms.Label labelInfo;
         private System.Windows.Forms.DataGridViewTextBoxColumn columnCode;
-        private System.Windows.Forms.DataGridViewComboBoxColumn columnMarket;
-        private System.Windows.Forms.DataGridViewTextBoxColumn columnCategory;
+        private System.Windows.Forms.DataGridViewComboBoxColumn columnCategory;
+        private System.Windows.Forms.DataGridViewTextBoxColumn columnMarket;
         private System.Windows.Forms.DataGridViewTextBoxColumn columnStockName;
         private System.Windows.Forms.DataGridViewTextBoxColumn columnPrice;
         private System.Windows.Forms.DataGridViewTextBoxColumn columnInfo1;
@@ -88,20 +88,20 @@ namespace StockDayavg
             }
 
 
-            // Rows that already have a market value keep it. Only rows that still lack one get
-            // their market and category derived from the code.
+            // Rows that already have a category keep it. Only rows that still lack one get
+            // their category and market derived from the code.
             foreach (DataGridViewRow row in this.gridDayAvg.Rows)
             {
                 if (CellHasValue(row.Cells[ResourceVault.ReadEncryptedString(12)]))
                 {
                     continue;
                 }
-                string cat, market;
-                market = "";
+                string market, cat;
                 cat = "";
-                StockReminder.FormStock.GenCatMarketFromCode(row, ref market, ref cat);
-                row.Cells[ResourceVault.ReadEncryptedString(12)].Value = market;
-                row.Cells[ResourceVault.ReadEncryptedString(22)].Value = cat;
+                market = "";
+                StockReminder.FormStock.GenCatMarketFromCode(row, ref cat, ref market);
+                row.Cells[ResourceVault.ReadEncryptedString(12)].Value = cat;
+                row.Cells[ResourceVault.ReadEncryptedString(22)].Value = market;
 
             }
 
@@ -116,17 +116,17 @@ namespace StockDayavg
         {
             DataGridViewRow row = this.gridDayAvg.Rows[e.RowIndex];
 
-            string market, cat;
-            market = "";
+            string cat, market;
+            cat = "";
             // This value is only used when the code column changed. GenCatMarketFromCode receives
             // it by ref and may overwrite it.
-            cat = ResourceVault.ReadEncryptedString(330);
+            market = ResourceVault.ReadEncryptedString(330);
 
             if (e.ColumnIndex == this.gridDayAvg.Columns[ResourceVault.ReadEncryptedString(338)].Index)
             {
-                StockReminder.FormStock.GenCatMarketFromCode(row, ref market, ref cat);
-                row.Cells[ResourceVault.ReadEncryptedString(12)].Value = market;
-                row.Cells[ResourceVault.ReadEncryptedString(22)].Value = cat;
+                StockReminder.FormStock.GenCatMarketFromCode(row, ref cat, ref market);
+                row.Cells[ResourceVault.ReadEncryptedString(12)].Value = cat;
+                row.Cells[ResourceVault.ReadEncryptedString(22)].Value = market;
             }
 
             if (e.ColumnIndex == this.gridDayAvg.Columns[ResourceVault.ReadEncryptedString(350)].Index)
@@ -471,9 +471,9 @@ namespace StockDayavg
         /// </summary>
         private string CheckAverageCross(DataGridViewRow e)
         {
-            String macdRemiderInfo = "";
-            int avgPeroid1 = int.Parse(e.Cells[ResourceVault.ReadEncryptedString(60)].Value.ToString());
-            int avgPeroid2 = int.Parse(e.Cells[ResourceVault.ReadEncryptedString(90)].Value.ToString());
+            String crossReminderInfo = "";
+            int avgPeriod1 = int.Parse(e.Cells[ResourceVault.ReadEncryptedString(60)].Value.ToString());
+            int avgPeriod2 = int.Parse(e.Cells[ResourceVault.ReadEncryptedString(90)].Value.ToString());
             decimal line1 = decimal.Parse(e.Cells[ResourceVault.ReadEncryptedString(468)].Value.ToString());
             decimal line2 = decimal.Parse(e.Cells[ResourceVault.ReadEncryptedString(508)].Value.ToString());
             DataGridViewCell curPriceCell = e.Cells[ResourceVault.ReadEncryptedString(350)];
@@ -504,10 +504,10 @@ namespace StockDayavg
                 decimal lower = ((decimal)1 - range) * line2;
                 if (line1 < lower)
                 {
-                    macdRemiderInfo = ResourceVault.ReadEncryptedString(592) + avgPeroid1 + ResourceVault.ReadEncryptedString(598) + avgPeroid2 + ResourceVault.ReadEncryptedString(544);
+                    crossReminderInfo = ResourceVault.ReadEncryptedString(592) + avgPeriod1 + ResourceVault.ReadEncryptedString(598) + avgPeriod2 + ResourceVault.ReadEncryptedString(544);
                     if (range > 0)
                     {
-                        macdRemiderInfo += ResourceVault.ReadEncryptedString(552);
+                        crossReminderInfo += ResourceVault.ReadEncryptedString(552);
                     }
                     curPriceCell.Tag = TrendState.Below;
                     e.Cells[ResourceVault.ReadEncryptedString(60)].Style.ForeColor = Color.Black;
@@ -519,10 +519,10 @@ namespace StockDayavg
                 decimal upper = ((decimal)1 + range) * line2;
                 if (line1 > upper)
                 {
-                    macdRemiderInfo = ResourceVault.ReadEncryptedString(592) + avgPeroid1 + ResourceVault.ReadEncryptedString(610) + avgPeroid2 + ResourceVault.ReadEncryptedString(544);
+                    crossReminderInfo = ResourceVault.ReadEncryptedString(592) + avgPeriod1 + ResourceVault.ReadEncryptedString(610) + avgPeriod2 + ResourceVault.ReadEncryptedString(544);
                     if (range > 0)
                     {
-                        macdRemiderInfo += ResourceVault.ReadEncryptedString(552);
+                        crossReminderInfo += ResourceVault.ReadEncryptedString(552);
                     }
                     curPriceCell.Tag = TrendState.Above;
                     e.Cells[ResourceVault.ReadEncryptedString(60)].Style.ForeColor = Color.Gold;
@@ -530,7 +530,7 @@ namespace StockDayavg
                 }
             }
 
-            return macdRemiderInfo;
+            return crossReminderInfo;
 
         }
 
@@ -566,8 +566,8 @@ namespace StockDayavg
             DataGridViewCellStyle dataGridViewCellStyle13 = new DataGridViewCellStyle();
             this.gridDayAvg = new System.Windows.Forms.DataGridView();
             this.columnCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.columnMarket = new System.Windows.Forms.DataGridViewComboBoxColumn();
-            this.columnCategory = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.columnCategory = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.columnMarket = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.columnStockName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.columnPrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.columnInfo1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -601,8 +601,8 @@ namespace StockDayavg
             this.gridDayAvg.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.gridDayAvg.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.columnCode,
-            this.columnMarket,
             this.columnCategory,
+            this.columnMarket,
             this.columnStockName,
             this.columnPrice,
             this.columnInfo1,
@@ -632,10 +632,10 @@ namespace StockDayavg
             this.columnCode.HeaderText = ResourceVault.ReadEncryptedString(660);
             this.columnCode.Name = ResourceVault.ReadEncryptedString(338);
             // 
-            // columnMarket
+            // columnCategory
             // 
-            this.columnMarket.HeaderText = ResourceVault.ReadEncryptedString(668);
-            this.columnMarket.Items.AddRange(new object[] {
+            this.columnCategory.HeaderText = ResourceVault.ReadEncryptedString(668);
+            this.columnCategory.Items.AddRange(new object[] {
             ResourceVault.ReadEncryptedString(676),
             ResourceVault.ReadEncryptedString(684),
             ResourceVault.ReadEncryptedString(692),
@@ -643,15 +643,15 @@ namespace StockDayavg
             ResourceVault.ReadEncryptedString(710),
             ResourceVault.ReadEncryptedString(718),
             ResourceVault.ReadEncryptedString(726)});
-            this.columnMarket.Name = ResourceVault.ReadEncryptedString(12);
-            this.columnMarket.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.columnMarket.Visible = false;
-            // 
-            // columnCategory
-            // 
-            this.columnCategory.HeaderText = ResourceVault.ReadEncryptedString(736);
-            this.columnCategory.Name = ResourceVault.ReadEncryptedString(22);
+            this.columnCategory.Name = ResourceVault.ReadEncryptedString(12);
+            this.columnCategory.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.columnCategory.Visible = false;
+            // 
+            // columnMarket
+            // 
+            this.columnMarket.HeaderText = ResourceVault.ReadEncryptedString(736);
+            this.columnMarket.Name = ResourceVault.ReadEncryptedString(22);
+            this.columnMarket.Visible = false;
             // 
             // columnStockName
             // 

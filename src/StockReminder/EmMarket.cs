@@ -312,10 +312,10 @@ namespace StockReminder
                     if (code.Length == 0) continue;
 
                     string rawCode = dgr.Cells[ResourceVault.ReadEncryptedString(338)].Value.ToString().Trim();
-                    string mkt = dgr.Cells[ResourceVault.ReadEncryptedString(12)].Value.ToString().Trim();
-                    string cat = dgr.Cells[ResourceVault.ReadEncryptedString(22)].Value.ToString().Trim();
+                    string cat = dgr.Cells[ResourceVault.ReadEncryptedString(12)].Value.ToString().Trim();
+                    string mkt = dgr.Cells[ResourceVault.ReadEncryptedString(22)].Value.ToString().Trim();
 
-                    HqInfo hqi = new HqInfo(code, rawCode, mkt, cat, refreshTime);
+                    HqInfo hqi = new HqInfo(code, rawCode, cat, mkt, refreshTime);
 
                     // Duplicates are decided by HqInfo's Equals through List.Contains, so two
                     // matching rows share one worker.
@@ -438,15 +438,15 @@ namespace StockReminder
                 return true;
             }
             
-            var interVal = (dtOld - dt).TotalSeconds;
+            var interval = (dtOld - dt).TotalSeconds;
 
-            if (interVal < 60)
+            if (interval < 60)
             {
                 return false;
             }
 
-            DateTime exsitsTt = DateTime.Parse(oldnv[ResourceVault.ReadEncryptedString(1172)]);
-            DateTime dtt = DateTime.Parse(nv[ResourceVault.ReadEncryptedString(1172)]);
+            DateTime oldDate = DateTime.Parse(oldnv[ResourceVault.ReadEncryptedString(1172)]);
+            DateTime newDate = DateTime.Parse(nv[ResourceVault.ReadEncryptedString(1172)]);
 
             return true;
         }
