@@ -23,7 +23,7 @@ namespace ReminderBase
             var type = (DisplayMode)e.Cells[ResourceVault.ReadEncryptedString(350)].Tag;
             // The spinner holds a percentage. For example, 3 gives 0.03, so a moving average of
             // 10.00 gets a band from 9.70 to 10.30.
-            var range = numericUpDownRangeRatio.Value * (decimal)0.01;
+            var range = numericUpDownRangeRatio.Value * 0.01M;
             decimal MAn;
             decimal lower;
             decimal upper;
@@ -41,9 +41,9 @@ namespace ReminderBase
                 // If the short average cannot be read, all three short values become
                 // decimal.MaxValue, so every "curPrice < lower" test below is true and "> upper"
                 // tests are false.
-                MAn = new decimal(-1, -1, -1, false, 0);
-                lower = new decimal(-1, -1, -1, false, 0);
-                upper = new decimal(-1, -1, -1, false, 0);
+                MAn = decimal.MaxValue;
+                lower = decimal.MaxValue;
+                upper = decimal.MaxValue;
             }
             try
             {
@@ -55,9 +55,9 @@ namespace ReminderBase
             {
                 // If the long average cannot be read, all three long values become
                 // decimal.MinValue, so every "curPrice > longUpper" test below is true.
-                longMAn = new decimal(-1, -1, -1, true, 0);
-                longLower = new decimal(-1, -1, -1, true, 0);
-                longUpper = new decimal(-1, -1, -1, true, 0);
+                longMAn = decimal.MinValue;
+                longLower = decimal.MinValue;
+                longUpper = decimal.MinValue;
             }
             // This is not wrapped in try. An unparseable price throws out of this method, which is
             // why callers check the price first.
