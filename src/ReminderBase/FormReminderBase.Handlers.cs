@@ -197,10 +197,8 @@ namespace ReminderBase
             clockTimer.Enabled = false;
             int hour = (int)hourInput.Value;
             int minute = (int)minuteInput.Value;
-            var t = DateTime.Now;
-            int h = t.Hour;
-            t = DateTime.Now;
-            int mi = t.Minute;
+            int h = DateTime.Now.Hour;
+            int mi = DateTime.Now.Minute;
             if (hour == h && minute == mi)
             {
                 if (panelClock.Tag == null)
@@ -277,7 +275,6 @@ namespace ReminderBase
                     continue;
                 }
                 var d = v.freq;
-                DateTime dt;
                 if (v.perwhat != ResourceVault.ReadEncryptedString(7374))
                 {
                     if (v.perwhat == "每周")
@@ -285,8 +282,7 @@ namespace ReminderBase
                         // The weekday is read from the second character of freq; modulo 7 maps a
                         // value of 7 to 0, matching DayOfWeek.Sunday.
                         int week = Convert.ToInt32(d.Substring(1, 1)) % 7;
-                        dt = DateTime.Today;
-                        if ((int)dt.DayOfWeek != week)
+                        if ((int)DateTime.Today.DayOfWeek != week)
                         {
                             v.done = false;
                             continue;
@@ -297,22 +293,19 @@ namespace ReminderBase
                         // All but the last character of freq must parse as the day of month; a
                         // non-numeric value makes Convert throw.
                         int day = Convert.ToInt32(d.Substring(0, d.Length - 1));
-                        dt = DateTime.Today;
-                        if (dt.Day != day)
+                        if (DateTime.Today.Day != day)
                         {
                             v.done = false;
                             continue;
                         }
                     }
                 }
-                dt = DateTime.Now;
-                if (dt.Hour != v.hour)
+                if (DateTime.Now.Hour != v.hour)
                 {
                     v.done = false;
                     continue;
                 }
-                dt = DateTime.Now;
-                if (dt.Minute != v.minute)
+                if (DateTime.Now.Minute != v.minute)
                 {
                     v.done = false;
                     continue;

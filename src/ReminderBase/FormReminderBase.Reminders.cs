@@ -12,7 +12,6 @@ namespace ReminderBase
 {
     public partial class FormReminderBase : Form
     {
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void ProcessRows(DataGridViewRow e)
         {
             String row_reminders;
@@ -23,13 +22,10 @@ namespace ReminderBase
             row_reminders = BuildReminderText(e);
             if (row_reminders.Length > 0)
             {
-                {
-                    SendReminder(row_reminders);
-                }
+                SendReminder(row_reminders);
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected virtual void CheckPriceReminder(DataGridViewRow row)
         {
             String msg;
@@ -45,7 +41,6 @@ namespace ReminderBase
         /// </summary>
         /// <param name="row"></param>
         /// <param name="msg"></param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected void SendPriceReminder(DataGridViewRow row, string msg)
         {
             msg = row.Cells[ResourceVault.ReadEncryptedString(338)].Value.ToString()
@@ -63,7 +58,6 @@ namespace ReminderBase
             SendReminder(msg);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected void SendReminder(string msg)
         {
             SentCount++;
@@ -88,7 +82,6 @@ namespace ReminderBase
             SendEmailReminder(msg);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void BuildReminderSummary()
         {
             string msg = "";
@@ -114,7 +107,6 @@ namespace ReminderBase
             ShowAlert(msg);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         bool ValidateCarrierEntries()
         {
             for (int i = 0; i < CarrierChecks.Count; i++)
@@ -138,7 +130,6 @@ namespace ReminderBase
             return true;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void SendEmailReminder(string msg)
         {
             for (int i = 0; i < CarrierChecks.Count; i++)
@@ -174,7 +165,6 @@ namespace ReminderBase
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void SendMailMessage(object m)
         {
             string carrier, cell, passwd, body, address; SmtpClient smtp; MailMessage message;
@@ -220,10 +210,8 @@ namespace ReminderBase
             try { smtp.Send(message); MailSent = true;} catch { } finally { message.Dispose(); smtp.Dispose(); }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public virtual void SaveMore2File(StreamWriter file) { }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         string JoinRowValues(DataGridViewRow e)
         {
             string reminders = "";foreach (var iCol in SelectedIndices)
@@ -240,7 +228,6 @@ namespace ReminderBase
             return reminders;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected virtual void GdvCellValueChanged(DataGridViewCellEventArgs e) { }
 
         /// <summary>
@@ -255,7 +242,6 @@ namespace ReminderBase
             return decimal.TryParse(text, out parsed) ? text : value.ToString();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected static bool CellHasValue(DataGridViewCell cell)
         {
             if (cell.Value == null) return false;

@@ -164,13 +164,13 @@ namespace ReminderBase
                 de = decimal.Parse(m);
                 // The 亿 check overrides the 万 text. For example, 123456 gives "12万", 234000000
                 // gives "2亿" and 1234.567 gives "1234.57".
-                if (de >= (decimal)10000)
+                if (de >= 10000M)
                 {
-                    decimal fd = de / (decimal)10000;
+                    decimal fd = de / 10000M;
                     temp = fd.ToString("F0") + "万"; //四舍五入，并添加“万”
-                    if (de >= (decimal)100000000)
+                    if (de >= 100000000M)
                     {
-                        decimal fd1 = de / (decimal)100000000;
+                        decimal fd1 = de / 100000000M;
                         temp = fd1.ToString("F0") + "亿"; //四舍五入，并添加“亿”
                     }
                 }

@@ -133,7 +133,7 @@ namespace StockDayavg
             {
                 // Changing the price refreshes the second price column from the fetcher for the
                 // same row.
-                string latest = (string)markets.GetLatestPrice(row);
+                string latest = markets.GetLatestPrice(row);
                 row.Cells[ResourceVault.ReadEncryptedString(370)].Value = latest;
             }
 
@@ -323,9 +323,9 @@ namespace StockDayavg
             // The tolerance spinner is a percentage, so 2 becomes 0.02. With line 10.00 the band
             // runs from 9.80 (lower) to 10.20 (upper). A zero tolerance collapses the band onto
             // the line itself.
-            decimal range = numericUpDownRangeRatio.Value * (decimal)0.01;
-            decimal upper = ((decimal)1 + range) * line;
-            decimal lower = ((decimal)1 - range) * line;
+            decimal range = numericUpDownRangeRatio.Value * 0.01M;
+            decimal upper = (1 + range) * line;
+            decimal lower = (1 - range) * line;
             // The cast relies on Tag having been set, either earlier or by the seeding block
             // above. A Tag of any other type throws here, and the caller's catch swallows that
             // exception.
@@ -419,8 +419,7 @@ namespace StockDayavg
             // average or the cross check from running.
             try
             {
-                int period1 = 0;
-                period1 = int.Parse(row.Cells[ResourceVault.ReadEncryptedString(60)].Value.ToString());
+                int period1 = int.Parse(row.Cells[ResourceVault.ReadEncryptedString(60)].Value.ToString());
 
                 reminderinfo1 = CheckAverageLine(period1, row.Cells[ResourceVault.ReadEncryptedString(468)], curprice);
                 if (reminderinfo1.Length > 0)
@@ -435,8 +434,7 @@ namespace StockDayavg
 
             try
             {
-                int period2 = 0;
-                period2 = int.Parse(row.Cells[ResourceVault.ReadEncryptedString(90)].Value.ToString());
+                int period2 = int.Parse(row.Cells[ResourceVault.ReadEncryptedString(90)].Value.ToString());
 
                 reminderinfo2 = CheckAverageLine(period2, row.Cells[ResourceVault.ReadEncryptedString(508)], curprice);
                 if (reminderinfo2.Length > 0)
@@ -493,7 +491,7 @@ namespace StockDayavg
             }
 
             TrendState status = (TrendState)curPriceCell.Tag;
-            decimal range = numericUpDownRangeRatio.Value * (decimal)0.01;
+            decimal range = numericUpDownRangeRatio.Value * 0.01M;
 
             // The short average must move outside the tolerance band around the long average
             // before a cross is reported. Example: long 10.00, tolerance 1% gives lower 9.90, so
@@ -501,7 +499,7 @@ namespace StockDayavg
             // state.
             if (status == TrendState.Above)
             {
-                decimal lower = ((decimal)1 - range) * line2;
+                decimal lower = (1 - range) * line2;
                 if (line1 < lower)
                 {
                     crossReminderInfo = ResourceVault.ReadEncryptedString(592) + avgPeriod1 + ResourceVault.ReadEncryptedString(598) + avgPeriod2 + ResourceVault.ReadEncryptedString(544);
@@ -516,7 +514,7 @@ namespace StockDayavg
             }
             else
             {
-                decimal upper = ((decimal)1 + range) * line2;
+                decimal upper = (1 + range) * line2;
                 if (line1 > upper)
                 {
                     crossReminderInfo = ResourceVault.ReadEncryptedString(592) + avgPeriod1 + ResourceVault.ReadEncryptedString(610) + avgPeriod2 + ResourceVault.ReadEncryptedString(544);

@@ -87,7 +87,7 @@ namespace StockPriceImport
 
         private void UpdateRow(DataGridViewRow row)
         {
-            string code = (string)GetCombineCode(row);
+            string code = GetCombineCode(row);
             if (!ResultCache.ContainsKey(code)) return;
             string stockId = row.Cells[ResourceVault.ReadEncryptedString(338)].Value.ToString();
             // The key carries the current day. A new day therefore misses both the memory cache
@@ -228,7 +228,7 @@ namespace StockPriceImport
             string code, cacheKey;
             List<PricePoint> prices;
             int index;
-            code = (string)GetCombineCode(row);
+            code = GetCombineCode(row);
             cacheKey = code + DateTime.Today.ToString("yyyyMMdd");
             if (!priceCache.ContainsKey(cacheKey)) { return sum; }
             prices = priceCache[cacheKey];
@@ -256,7 +256,7 @@ namespace StockPriceImport
             today = DateTime.Today;
             string cacheKey;
             List<PricePoint> prices;
-            cacheKey = (string)GetCombineCode(row) + today.ToString("yyyyMMdd");
+            cacheKey = GetCombineCode(row) + today.ToString("yyyyMMdd");
 
             if (!priceCache.ContainsKey(cacheKey)) { return ""; }
             prices = priceCache[cacheKey];

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Threading;
-using System.Runtime.CompilerServices;
 
 namespace StockReminder
 {
@@ -20,7 +19,6 @@ namespace StockReminder
 
         object hqLock;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public HqInfo(string ccode, string code, string cat, string mkt, decimal freq)
         {
             InvokeSharedAction();
@@ -43,7 +41,6 @@ namespace StockReminder
             this.freq = freq;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool Equals(object obj)
         {
             if (obj == null)
@@ -62,7 +59,6 @@ namespace StockReminder
             return ccode == e.ccode;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override int GetHashCode()
         {
             // Every instance hashes alike, which keeps hashing consistent with Equals comparing
@@ -70,7 +66,6 @@ namespace StockReminder
             return 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void Set(Dictionary<string, string> hq)
         {
             lock (hqLock)
@@ -79,7 +74,6 @@ namespace StockReminder
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public Dictionary<string, string> Get()
         {
             lock (hqLock)
@@ -100,7 +94,6 @@ namespace StockReminder
         // Nothing reads an attached instance, so this part has no body and its call compiles away.
         static partial void AttachInstance(HqInfo instance);
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InvokeSharedAction()
         {
             App.Startup.StartupHook.WarmUp();
