@@ -149,7 +149,7 @@ namespace ReminderBase
 
 
 
-        protected void CheckPriceHighLowThrehold(DataGridViewCellEventArgs e)
+        protected void CheckPriceHighLowThreshold(DataGridViewCellEventArgs e)
         {
             // Only edits to the floor or ceiling columns are checked. Edits to any other column
             // leave the row untouched.

@@ -268,7 +268,7 @@ namespace StockReminder
         {
             // The price-limit check runs for every edited cell, before any category or market
             // update.
-            CheckPriceHighLowThrehold(e);
+            CheckPriceHighLowThreshold(e);
             DataGridViewRow row = DataGrid.Rows[e.RowIndex];
             // These defaults are written back unchanged when the code is empty or invalid. A bad
             // code therefore clears the category and resets the market.
