@@ -52,7 +52,7 @@ namespace ReminderBase
             cell = givenCell;
         }
 
-        private void rbConfirm_CheckedChanged(object e, EventArgs m)
+        private void rbConfirm_CheckedChanged(object sender, EventArgs e)
         {
             var o = "";
             // Also runs when Yes or No is cleared; with neither checked nothing changes.
@@ -84,7 +84,7 @@ namespace ReminderBase
             }
         }
 
-        private void FormCellHelp_Load(object e, EventArgs m)
+        private void FormCellHelp_Load(object sender, EventArgs e)
         {
             tbCellsIdx.Clear();
             cbCell.Items.Clear();
@@ -123,12 +123,12 @@ namespace ReminderBase
             rbSettingNone.Checked = true;
         }
 
-        private void lnkTutorial_LinkClicked(object e, LinkLabelLinkClickedEventArgs m)
+        private void lnkTutorial_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             Process.Start(url);
         }
 
-        private void cbCell_SelectedIndexChanged(object e, EventArgs m)
+        private void cbCell_SelectedIndexChanged(object sender, EventArgs e)
         {
             mailA = cbCell.Text;
             // Throws KeyNotFoundException if the text is not a key, e.g. the preset cell from Load
@@ -185,7 +185,7 @@ namespace ReminderBase
         /// Fires when either button changes, including when one is cleared by the other, so any
         /// change closes the form.
         /// </summary>
-        void rbHelp_CheckedChanged(object e, EventArgs m)
+        void rbHelp_CheckedChanged(object sender, EventArgs e)
         {
             if (rbHelpYes.Checked)
             {
@@ -199,7 +199,7 @@ namespace ReminderBase
             }
         }
 
-        void rbSetting_CheckedChanged(object e, EventArgs m)
+        void rbSetting_CheckedChanged(object sender, EventArgs e)
         {
             if (rbSettingYes.Checked)
             {

@@ -15,7 +15,7 @@ namespace ReminderBase
         /// When autoRefreshCheckBox is checked the related controls are locked and unchecked, and
         /// refreshTimer runs with the interval taken in seconds from intervalUpDown.
         /// </summary>
-        private void UpdateControlStates(object e, EventArgs m)
+        private void UpdateControlStates(object sender, EventArgs e)
         {
             SendFailureCheck.Enabled = !autoRefreshCheckBox.Checked;
             alertCheckBox.Enabled = !autoRefreshCheckBox.Checked;
@@ -41,7 +41,7 @@ namespace ReminderBase
             refreshTimer.Enabled = autoRefreshCheckBox.Checked;
         }
 
-        private void PlayReminderSound(object e, EventArgs m)
+        private void PlayReminderSound(object sender, EventArgs e)
         {
             try
             {
@@ -59,7 +59,7 @@ namespace ReminderBase
             }
         }
 
-        private void BrowseSoundFile(object e, EventArgs m)
+        private void BrowseSoundFile(object sender, EventArgs e)
         {
             fileDialog.FileName = "";
             // A filter not in "description|pattern" form is refused by the dialog; it then opens
@@ -83,7 +83,7 @@ namespace ReminderBase
             MessageBox.Show(ResourceVault.ReadEncryptedString(9340));
         }
 
-        private void OnLinkClicked(object e, LinkLabelLinkClickedEventArgs m)
+        private void OnLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             Process.Start(tburl);
         }
@@ -92,7 +92,7 @@ namespace ReminderBase
         /// Needs at least three rows; the first row cannot go up, and the last row, which is never
         /// moved, also stays in place.
         /// </summary>
-        private void MoveSelectedRowUp(object e, EventArgs m)
+        private void MoveSelectedRowUp(object sender, EventArgs e)
         {
             if (DataGrid.Rows.Count < 3)
             {
@@ -120,7 +120,7 @@ namespace ReminderBase
         /// The last two rows are excluded, so a row never moves below or into the position of the
         /// final row.
         /// </summary>
-        private void MoveSelectedRowDown(object e, EventArgs m)
+        private void MoveSelectedRowDown(object sender, EventArgs e)
         {
             if (DataGrid.Rows.Count < 3)
             {
@@ -146,7 +146,7 @@ namespace ReminderBase
         /// Asks once how minimizing should behave; if minimizing only is chosen, the form stays in
         /// the taskbar, otherwise it moves to the tray icon.
         /// </summary>
-        private void OnResize(object e, EventArgs m)
+        private void OnResize(object sender, EventArgs e)
         {
             if (WindowState != FormWindowState.Minimized)
             {
@@ -172,7 +172,7 @@ namespace ReminderBase
         /// Brings the form back from the tray and hides the icon again, reversing what OnResize
         /// did.
         /// </summary>
-        private void OnTrayIconDoubleClick(object e, EventArgs m)
+        private void OnTrayIconDoubleClick(object sender, EventArgs e)
         {
             if (WindowState == FormWindowState.Minimized)
             {
@@ -190,7 +190,7 @@ namespace ReminderBase
         /// Fires the single clock reminder once per matching minute: panelClock.Tag serves as the
         /// already-sent flag and is cleared once the minute no longer matches.
         /// </summary>
-        private void OnClockTimerTick(object e, EventArgs m)
+        private void OnClockTimerTick(object sender, EventArgs e)
         {
             // The blink timer is stopped during the check and restarted afterwards, so a tick
             // cannot re-enter while SendReminder runs.
@@ -231,27 +231,27 @@ namespace ReminderBase
             }
         }
 
-        private void OnShowClockChanged(object e, EventArgs m)
+        private void OnShowClockChanged(object sender, EventArgs e)
         {
             UpdateClockPanel();
         }
 
-        private void OnHourChanged(object e, EventArgs m)
+        private void OnHourChanged(object sender, EventArgs e)
         {
             UpdateClockPanel();
         }
 
-        private void OnMinuteChanged(object e, EventArgs m)
+        private void OnMinuteChanged(object sender, EventArgs e)
         {
             UpdateClockPanel();
         }
 
-        private void ShowMessageForm(object e, EventArgs m)
+        private void ShowMessageForm(object sender, EventArgs e)
         {
             messageForm.Show();
         }
 
-        private void OpenMoreReminders(object e, EventArgs m)
+        private void OpenMoreReminders(object sender, EventArgs e)
         {
             FormMoreTimerReminder f = new FormMoreTimerReminder(clocks);
             f.ShowDialog();
@@ -262,7 +262,7 @@ namespace ReminderBase
         /// reset whenever an entry is disabled, off-day or outside its hour and minute, so it can
         /// fire again next time.
         /// </summary>
-        private void CheckReminders(object e, EventArgs m)
+        private void CheckReminders(object sender, EventArgs e)
         {
             // The timer is stopped while the list is scanned, so a slow SendReminder cannot let
             // ticks overlap, and restarted at the end.
